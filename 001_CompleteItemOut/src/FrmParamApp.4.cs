@@ -6,8 +6,6 @@ using System.Data.OleDb;
 using System.ComponentModel;
 using System.Drawing;
 
-using Comarch.Genrap;
-using Comarch.Genrap.Engine;
 
 
 namespace CompleteItemOut

@@ -20,7 +20,7 @@ namespace CompleteItemOut
             string strRet = "";
             Microsoft.Win32.RegistryKey reg;
 
-            Microsoft.Win32.RegistryKey winKeyUser = Microsoft.Win32.RegistryKey.OpenRemoteBaseKey(Microsoft.Win32.RegistryHive.CurrentUser, "");
+            Microsoft.Win32.RegistryKey winKeyUser = Microsoft.Win32.Registry.CurrentUser;
             string strKeyRegUserApp = @"Software\Ralnomex\CompleteItemOut";
             reg = winKeyUser.OpenSubKey(strKeyRegUserApp);
 
@@ -45,7 +45,7 @@ namespace CompleteItemOut
             {
                 Microsoft.Win32.RegistryKey reg;
 
-                Microsoft.Win32.RegistryKey winKeyUser = Microsoft.Win32.RegistryKey.OpenRemoteBaseKey(Microsoft.Win32.RegistryHive.CurrentUser, "");
+                Microsoft.Win32.RegistryKey winKeyUser = Microsoft.Win32.Registry.CurrentUser;
                 string strKeyRegUserApp = @"Software\Ralnomex\CompleteItemOut";
                 reg = winKeyUser.CreateSubKey(strKeyRegUserApp);
                 reg.SetValue(strSubKey, strValueReg);
@@ -72,6 +72,7 @@ namespace CompleteItemOut
             string strRet = "None";
             ManagementObjectSearcher searcher;
 
+            try {
             if (Environment.OSVersion.Platform.ToString().IndexOf("64") > 0)
             {
                 searcher = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win64_BIOS");
@@ -92,6 +93,7 @@ namespace CompleteItemOut
                     strRet = "ERROR";
                 }
             }
+            } catch (NotImplementedException) { }
 
             return strRet;
         }
@@ -101,6 +103,7 @@ namespace CompleteItemOut
             string strRet = "None";
             ManagementObjectSearcher searcher;
 
+            try {
             if (Environment.OSVersion.Platform.ToString().IndexOf("64") > 0)
             {
                 searcher = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win64_BIOS");
@@ -121,6 +124,7 @@ namespace CompleteItemOut
                     strRet = "ERROR";
                 }
             }
+            } catch (NotImplementedException) { }
 
             return strRet;
         }
@@ -130,6 +134,7 @@ namespace CompleteItemOut
             string strRet = "None";
             ManagementObjectSearcher searcher;
 
+            try {
             if (Environment.OSVersion.Platform.ToString().IndexOf("64") > 0)
             {
                 searcher = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win64_BIOS");
@@ -150,6 +155,7 @@ namespace CompleteItemOut
                     strRet = "ERROR";
                 }
             }
+            } catch (NotImplementedException) { }
 
             return strRet;
         }

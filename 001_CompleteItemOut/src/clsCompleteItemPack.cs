@@ -71,7 +71,7 @@ namespace CompleteItemOut
             string strTempleteName = "";
             try
              {
-                string strSQL = "select RaportName from zenvitix_cpl_rap_raport(nolock) where ID = " + intTempletePrint.ToString();
+                string strSQL = "select RaportName from jop_cpl_rap_raport(nolock) where ID = " + intTempletePrint.ToString();
                 SqlCommand sqlComm = new SqlCommand(strSQL, oConect.Connection);
                 SqlDataReader sqlReader1 = sqlComm.ExecuteReader();
                 while (sqlReader1.Read())

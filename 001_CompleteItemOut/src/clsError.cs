@@ -12,7 +12,7 @@ namespace CompleteItemOut
             string strCategoryName = Application.StartupPath;
             int intIndex;
 
-            intIndex = strPathFile.LastIndexOf("\\");
+            intIndex = strPathFile.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             strPathFile = strPathFile.Substring(0, intIndex) + "\\" + "ErrLog.ini";
             Scripting.FileSystemObject cFileSystem = new Scripting.FileSystemObject();
             Scripting.TextStream cFileTxt = cFileSystem.OpenTextFile(strPathFile, Scripting.IOMode.ForAppending, true);
@@ -26,7 +26,7 @@ namespace CompleteItemOut
             string strCategoryName = Application.StartupPath;
             int intIndex;
 
-            intIndex = strPathFile.LastIndexOf("\\");
+            intIndex = strPathFile.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             strPathFile = strPathFile.Substring(0, intIndex) + "\\" + "ErrLogScan.ini";
             Scripting.FileSystemObject cFileSystem = new Scripting.FileSystemObject();
             Scripting.TextStream cFileTxt = cFileSystem.OpenTextFile(strPathFile, Scripting.IOMode.ForAppending, true);

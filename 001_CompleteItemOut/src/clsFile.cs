@@ -256,7 +256,7 @@ namespace CompleteItemOut
             try
             {
                 int intIndex;
-                intIndex = strPathFile.LastIndexOf("\\");
+                intIndex = strPathFile.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                 strPathFile = strPathFile.Substring(0, intIndex) + "\\" + strFileName;
                 strPathFileReg = clsPublicVariables.gstrAppFileConnect + "\\" + strFileName;
 

@@ -5,7 +5,6 @@ using System.Data.SqlClient ;
 using System.Data;
 using System.Drawing;
 
-using Comarch.Genrap.Engine;
 
 namespace CompleteItemOut
 {

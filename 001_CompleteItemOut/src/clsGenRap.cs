@@ -451,7 +451,7 @@ namespace CompleteItemOut
                         {
                             if (strValuePrameterName.ToLower() == oTableColumnName[n].ToLower())
                             {
-                                oGe9.SetValueParameterValue(i, oTableColumnName[n]);
+                                oGe9.SetValueParameterValue(i, oTableFieldsValue[n]);
                                 break;
                             }
                         }

@@ -33,7 +33,7 @@ namespace CompleteItemOut
             bool blnExec = false;
             try
             {
-                string strSQL = "select UserLog,UserName,UserPass,UserActive,UserSub,UserPassSub from zenvitix_cpl_user(nolock) where UserSign = " + intUserSign.ToString();
+                string strSQL = "select UserLog,UserName,UserPass,UserActive,UserSub,UserPassSub from jop_cpl_user(nolock) where UserSign = " + intUserSign.ToString();
                 sqlComm = new SqlCommand(strSQL, oConect.Connection);
                 sqlReader1 = sqlComm.ExecuteReader();
                 while (sqlReader1.Read())

@@ -375,7 +375,7 @@ namespace CompleteItemOut
             {
                 SqlCommand sqlComm;
                 SqlDataReader sqlReader1;
-                string strSQL = "select [" + (strParamName ?? "").Replace("]", "]]") + "]  from zenvitix_cpl_param_user(nolock) where UserSign = " + intUserSign.ToString();
+                string strSQL = "select [" + (strParamName ?? "").Replace("]", "]]") + "]  from jop_cpl_param_user(nolock) where UserSign = " + intUserSign.ToString();
                 sqlComm = new SqlCommand(strSQL, oConect.Connection);
                 sqlReader1 = sqlComm.ExecuteReader();
                 while (sqlReader1.Read())
@@ -403,7 +403,7 @@ namespace CompleteItemOut
 
                 string strSQL = "select Substring(ServCode,3,len(ServCode) - 2) as BarCode,ServName,'Service' as Status from zenvitix_cpl_service (nolock) ";
                 strSQL += " UNION ALL ";
-                strSQL += " select ('1' + Right('0' + Convert(nvarchar(2),UserSign),2) + UserPass + '10') as BarCode,UserName as ServName,'Login' as Status  from zenvitix_cpl_user(nolock)";
+                strSQL += " select ('1' + Right('0' + Convert(nvarchar(2),UserSign),2) + UserPass + '10') as BarCode,UserName as ServName,'Login' as Status  from jop_cpl_user(nolock)";
 
                 sqlComm = new SqlCommand(strSQL, oConect.Connection);
                 sqlReader1 = sqlComm.ExecuteReader();
@@ -437,7 +437,7 @@ namespace CompleteItemOut
             {
                 SqlCommand sqlComm;
                 SqlDataReader sqlReader1;
-                string strSQL = "select UserSign from zenvitix_cpl_user(nolock) where RightsChangeCode = 'Y'";
+                string strSQL = "select UserSign from jop_cpl_user(nolock) where RightsChangeCode = 'Y'";
                 sqlComm = new SqlCommand(strSQL, oConect.Connection);
                 sqlReader1 = sqlComm.ExecuteReader();
                 while (sqlReader1.Read())

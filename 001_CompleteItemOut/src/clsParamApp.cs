@@ -41,7 +41,7 @@ namespace CompleteItemOut
                 SqlDataReader objDataReader;
                 // The column name is bracket-quoted with any "]" doubled, so a name containing "]"
                 // still reads as one identifier.
-                strSQL = "select [" + (strParamName ?? "").Replace("]", "]]") + "]  from zenvitix_cpl_param_user(nolock) where UserSign = " + intUserSign.ToString();
+                strSQL = "select [" + (strParamName ?? "").Replace("]", "]]") + "]  from jop_cpl_param_user(nolock) where UserSign = " + intUserSign.ToString();
 
                 objCom = new SqlCommand(strSQL, oConect.Connection);
                 objDataReader = objCom.ExecuteReader();
@@ -173,7 +173,7 @@ namespace CompleteItemOut
                 SqlDataReader objDataReader;
                 // With no matching UserSign the update touches nothing and the method still
                 // returns true.
-                strSQL = "Update zenvitix_cpl_user Set RightsChangeCode = " + cSQL.TString(strRights) + " where UserSign = " + intUserSign.ToString();
+                strSQL = "Update jop_cpl_user Set RightsChangeCode = " + cSQL.TString(strRights) + " where UserSign = " + intUserSign.ToString();
                 objCom = new SqlCommand(strSQL, oConect.Connection);
                 objDataReader = objCom.ExecuteReader();
                 objDataReader.Close();
@@ -311,7 +311,7 @@ namespace CompleteItemOut
             return blnOutVal;
         }
         /// <summary>
-        /// pobiera parametr: ścieżka zapisu plików wydrukowanych zenvitix_cpl_rap_raport
+        /// pobiera parametr: ścieżka zapisu plików wydrukowanych jop_cpl_rap_raport
         /// </summary>
         public string GetParamPrintPath()
         {
@@ -323,7 +323,7 @@ namespace CompleteItemOut
                 SqlDataReader objDataReader;
                 // Takes the newest report row by highest ID and removes "\Raport" from its path,
                 // so the caller gets the parent folder.
-                strSQL = "select replace(FilePathRaport,'\\Raport','') as FilePathRaport  from zenvitix_cpl_rap_raport(nolock) where ID =(select MAX(ID) from zenvitix_cpl_rap_raport(nolock))";
+                strSQL = "select replace(FilePathRaport,'\\Raport','') as FilePathRaport  from jop_cpl_rap_raport(nolock) where ID =(select MAX(ID) from jop_cpl_rap_raport(nolock))";
 
                 objCom = new SqlCommand(strSQL, oConect.Connection);
                 objDataReader = objCom.ExecuteReader();
@@ -354,7 +354,7 @@ namespace CompleteItemOut
                 SqlCommand objCom;
                 SqlDataReader objDataReader;
                 // No WHERE clause: every report row gets the new path, not only the latest one.
-                strSQL = "Update zenvitix_cpl_rap_raport Set FilePathRaport = " + cSQL.TString(strFilePathRaport);
+                strSQL = "Update jop_cpl_rap_raport Set FilePathRaport = " + cSQL.TString(strFilePathRaport);
                 objCom = new SqlCommand(strSQL, oConect.Connection);
                 objDataReader = objCom.ExecuteReader();
                 // The loop only drains the reader; an UPDATE returns no rows.

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Diagnostics;
-using Comarch.Genrap.Engine;
 using Scripting;
 
 namespace CompleteItemOut

@@ -410,7 +410,7 @@ namespace CompleteItemOut
         private bool SendMailInLic(String strKeyFileName)
         {
             string AktPath = Application.ExecutablePath;
-            int strInd = AktPath.LastIndexOf("\\");
+            int strInd = AktPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             
             AktPath = AktPath.Substring(0, strInd);
             
@@ -485,7 +485,7 @@ namespace CompleteItemOut
                 
                 string AktPath = Application.ExecutablePath;
                 string StartupPath = Application.StartupPath;
-                int strInd = AktPath.LastIndexOf("\\");
+                int strInd = AktPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
                 // One file per host, named LicKey_<host>.txt, next to the executable. A later
                 // generation on the same machine overwrites it.
@@ -625,7 +625,7 @@ namespace CompleteItemOut
 
                 string AktPath = Application.ExecutablePath;
                 string StartupPath = Application.StartupPath;
-                int strInd = AktPath.LastIndexOf("\\");
+                int strInd = AktPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
                 // The file is written next to the executable under a fixed name, so each run
                 // replaces the previous AppKey.reg.

@@ -111,7 +111,7 @@ namespace CompleteItemOut
             }
             
 
-            clsPublicVariables.gstrHostName = "";
+            clsPublicVariables.gstrHostName = Environment.MachineName;
             mstrContactLicency = "Kontakt: support@vendor.example      tel: 000000000";
             string strPatch = "";
             string strPatchFileConnect = "";
@@ -129,6 +129,7 @@ namespace CompleteItemOut
                 strPatch = @"C:\Program Files\Ralnomex\CompleteItemOut";
             }
             clsPubVar.SetParamPatchAplicationFileLocal(strPatch);
+            clsPublicVariables.gblnExistsPrintModule = cFile.FileExist(strPatch + "\\PrintModule", "OceanGenRap.exe");
             strPatchFileConnect = cAppIni.GetRejestrValue("ConnectionPath");
             if (strPatchFileConnect == "")
             {

@@ -266,7 +266,7 @@ namespace CompleteItemOut
 
             try
             {
-                cAppIni.SaveRejestrValue("OnHandMg-Grid", strColParameters);
+                cAppIni.SaveRejestrValue("OnHandMg-Grd", strColParameters);
                 // The confirmation is shown only if the write did not throw.
                 MessageBox.Show(this, "Parametry zostały usunięte", "Komunikat", 
                                 MessageBoxButtons.OK,

@@ -131,7 +131,7 @@ namespace CompleteItemOut
         private void ShowParam()
         {
             string sPath = Application.ExecutablePath;
-            int i = sPath.LastIndexOf("\\");
+            int i = sPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             sPath = sPath.Substring(0, i);
 
             clsPulicParam cPublicParam = new clsPulicParam();

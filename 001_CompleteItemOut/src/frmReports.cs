@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Comarch.Genrap.Engine;
 
 namespace CompleteItemOut
 {
@@ -213,7 +212,7 @@ namespace CompleteItemOut
       //Odswiezenie Grida
       cFormFunc.FillDataGridView(grdRapDocNag, strStoreName);
       grdRapDocNag.RrowHeight = mintRowsHeight;
-      grdRapDocNag.FontSize = (float)mintFontSize;
+      grdRapDocNag.FontSize = mintFontSize;
       grdRapDocNag.ColumnHeadersHeight = mintColHeadersHeight;
 
 
@@ -295,7 +294,7 @@ namespace CompleteItemOut
       }
       else
       {
-        ofrmMain.ShowMessage("Brak uprawnień używania modułu - uprawnienie tylko administrator ", false, clsFormParam.enComarchMsgType.entInformation);
+        ofrmMain.ShowMessage("Brak uprawnień używania modułu - uprawnienie tylko administrator ", false, 3);
       }
 
     }

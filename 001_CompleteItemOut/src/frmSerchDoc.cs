@@ -1,6 +1,5 @@
 using System;
 
-using Comarch.Genrap.Engine;
 
 
 using System.Drawing;

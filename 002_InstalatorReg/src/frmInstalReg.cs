@@ -1,8 +1,9 @@
-using System;
+﻿using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Resources;
+using CompleteItemOut;
 
 
 

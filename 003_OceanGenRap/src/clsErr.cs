@@ -15,7 +15,7 @@ namespace OceanGenRap
         {           
             string strCurDir = Application.ExecutablePath;
             string strCurDirStart = Application.StartupPath;
-            int pos = strCurDir.LastIndexOf("\\");
+            int pos = strCurDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             strCurDir = strCurDir.Substring(0, pos) + "\\OceanErrLog.ini";
             Scripting.FileSystemObject fso = new Scripting.FileSystemObject() ;

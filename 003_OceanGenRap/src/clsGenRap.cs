@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using AdapterMyTele;
+using CompleteItemOut;
 using System.Data;
 using genrap.engine;
 using Microsoft.Win32;
@@ -257,7 +257,7 @@ namespace OceanGenRap
 
         private bool GetDocEntryDocPrint(ref List<string> lstDocEntry,string strKeyUserPrint)
         {
-            clsPublicFun oSQLP = new clsPublicFun();
+            clsPublicSQL oSQLP = new clsPublicSQL();
             SqlCommand oCommand = null;
             SqlDataReader oReader = null;
             bool blnResult = false;
@@ -293,7 +293,7 @@ namespace OceanGenRap
 
         private bool GetRaportNameOnDoc(int intDocEntry,int intUserSign,ref List<string> lstRaportName,ref List<string> lstRaportNamePdf, ref List<string> lstRaportOrgOrCopy,ref string strPrintersName,ref string strErrDesc)
         {
-            clsPublicFun oSQLP = new clsPublicFun();
+            clsPublicSQL oSQLP = new clsPublicSQL();
             SqlCommand oCommand = null;
             SqlDataReader oReader = null;
             bool blnResult = true;
@@ -573,7 +573,7 @@ namespace OceanGenRap
             bool blnResult = true;
             SqlCommand oCommand;
             SqlDataReader oReader = null;
-            clsPublicFun oSQLP = new clsPublicFun();
+            clsPublicSQL oSQLP = new clsPublicSQL();
             string strSQL = "select FilePathRaport,FilePathRaportOut,RaportNameOut,RaportParamStart from  jop_cpl_rap_raport(nolock) where RaportName = " + oSQLP.TString(strRaportName);
             try
             {
@@ -615,7 +615,7 @@ namespace OceanGenRap
         private string GetPathRaport()
         {
             string path = Application.ExecutablePath;
-            int i = path.LastIndexOf("\\");
+            int i = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             path = path.Substring(0, i) + "\\Raport";
             return path;
         }
@@ -627,7 +627,7 @@ namespace OceanGenRap
             try
             {
 
-                if (!(cBD.RapDaltaTractivRaport(strRaportName, strPrefixNag, strPrefixLin, strPrefixProc, strPrefixIni, intStatus)))
+                if (!(cBD.RapOceanicActivRaport(strRaportName, strPrefixNag, strPrefixLin, strPrefixProc, strPrefixIni, intStatus)))
                 {
                     blnResult = false;
                 }
@@ -652,7 +652,7 @@ namespace OceanGenRap
             string strParamType = "";
             string strParamValue = "";
             string strParamExec = "";
-            clsPublicFun oSQLP = new clsPublicFun();
+            clsPublicSQL oSQLP = new clsPublicSQL();
 
             try
             {

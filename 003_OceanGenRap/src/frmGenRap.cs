@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using genrap.engine;
 using Microsoft.Win32;
+using CompleteItemOut;
 
 namespace OceanGenRap
 {
@@ -821,7 +822,7 @@ namespace OceanGenRap
         {
             string strPathApp = Application.ExecutablePath;
 
-            int intPositioncutPathApp = strPathApp.LastIndexOf(@"\");
+            int intPositioncutPathApp = strPathApp.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             // The executable name after the last backslash is cut off, e.g. C:\App\x.exe becomes
             // C:\App\Raport.
