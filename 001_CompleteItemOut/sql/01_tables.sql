@@ -186,7 +186,7 @@ create table zenvitix_cpl_param_sound (
   SoundFile text not null
 );
 insert into zenvitix_cpl_param_sound values
- (1,'new_nologin.wav'),(2,'new.wav'),(3,'notfound.wav'),(4,'linewarning.wav'),(5,'docok.wav'),(6,'warning.wav'),(7,'warningextra.wav');
+ (1,'NewCplNotUser.wav'),(2,'NewCpl.wav'),(3,'ScanCodeNotFind.wav'),(4,'LineCplWarning.wav'),(5,'CplDocOk.wav'),(6,'Warning.wav'),(7,'WarningExtra.wav');
 
 -- kody serwisowe: pierwsze 2 znaki to prefiks (pomijany przy porownaniu)
 create table zenvitix_cpl_service (

@@ -479,7 +479,7 @@ namespace CompleteItemOut
                          {
                              oColumn.Visible = false;
                          }
-                         oColumn.Width = intWidth;
+                         oColumn.Width = Math.Max(intWidth, oColumn.MinimumWidth);
 
                          oColumn.DefaultCellStyle.Alignment = (DataGridViewContentAlignment)intCellsStyle;
                          oColumn.HeaderCell.Style.Alignment = (DataGridViewContentAlignment)intCellsStyle;
@@ -584,7 +584,7 @@ namespace CompleteItemOut
                                                 arrTagKey[0] = clsPublicVariables.gstrAppPatchBitmap + @"\" + arrTagKey[0];
                                             }
  
-                                            System.Drawing .Image oimg = System.Drawing.Image.FromFile(arrTagKey[0]);
+                                            System.Drawing .Image oimg = System.Drawing.Image.FromFile(arrTagKey[0].Replace('\\', System.IO.Path.DirectorySeparatorChar));
                                             itemRow.Cells[j].Value = oimg;
                                             
                                             if (arrTagKey.Length > 1)

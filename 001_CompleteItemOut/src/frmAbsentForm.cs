@@ -29,7 +29,7 @@ namespace CompleteItemOut
         clsError cErr;
         clsCompleteItem cCompleteItem;
         clsPalyWave cPlayWave;
-        clsAppIni cAppIni;
+        clsAppIni cAppIni = new clsAppIni();
 
         static double mintQuantity = 0;
         static string mstrOperation = "+";
@@ -398,7 +398,7 @@ namespace CompleteItemOut
                     // by their check mark.
                     grdCompleteLineAbsent.Rows[oKey].Height = 2;
                     grdCompleteLineAbsent.Rows[oKey].DefaultCellStyle.ForeColor = Color.Black;
-                    Image oImage = Image.FromFile(clsPublicVariables.gstrAppPatchBitmap + "\\" + "EmptyIcon.ico");
+                    Image oImage = Image.FromFile((clsPublicVariables.gstrAppPatchBitmap + "\\" + "EmptyIcon.ico").Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     grdCompleteLineAbsent.Rows[oKey].Cells[1].Value = oImage;
                     intRowCount--;
                 }
@@ -422,7 +422,7 @@ namespace CompleteItemOut
                 if (dblMatQnt == dblMatQntApp)
                 {
                     grdCompleteLineAbsent.Rows[intRow].DefaultCellStyle.ForeColor = Color.Blue;
-                    Image oImage = Image.FromFile(clsPublicVariables.gstrAppPatchBitmap + "\\" + "OK_16.ico");
+                    Image oImage = Image.FromFile((clsPublicVariables.gstrAppPatchBitmap + "\\" + "OK_16.ico").Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     grdCompleteLineAbsent.Rows[intRow].Cells[1].Value = oImage;
 
                     if (mstrSongWithLineComplete == "Y")
@@ -433,19 +433,19 @@ namespace CompleteItemOut
                 if (dblMatQnt > dblMatQntApp && dblMatQntApp > 0)
                 {
                     grdCompleteLineAbsent.Rows[intRow].DefaultCellStyle.ForeColor = Color.Green;
-                    Image oImage = Image.FromFile(clsPublicVariables.gstrAppPatchBitmap + "\\" + "FG_16.ico");
+                    Image oImage = Image.FromFile((clsPublicVariables.gstrAppPatchBitmap + "\\" + "FG_16.ico").Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     grdCompleteLineAbsent.Rows[intRow].Cells[1].Value = oImage;
                 }
                 if (dblMatQnt > dblMatQntApp && dblMatQntApp == 0)
                 {
                     grdCompleteLineAbsent.Rows[intRow].DefaultCellStyle.ForeColor = Color.Black;
-                    Image oImage = Image.FromFile(clsPublicVariables.gstrAppPatchBitmap + "\\" + "EmptyIcon.ico");
+                    Image oImage = Image.FromFile((clsPublicVariables.gstrAppPatchBitmap + "\\" + "EmptyIcon.ico").Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     grdCompleteLineAbsent.Rows[intRow].Cells[1].Value = oImage;
                 }
                 if (dblMatQnt < dblMatQntApp)
                 {
                     grdCompleteLineAbsent.Rows[intRow].DefaultCellStyle.ForeColor = Color.Red;
-                    Image oImage = Image.FromFile(clsPublicVariables.gstrAppPatchBitmap + "\\" + "NK_16.ico");
+                    Image oImage = Image.FromFile((clsPublicVariables.gstrAppPatchBitmap + "\\" + "NK_16.ico").Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     grdCompleteLineAbsent.Rows[intRow].Cells[1].Value = oImage;
                     cPlayWave.SoundLineCplWarning();
                 }
@@ -681,7 +681,7 @@ namespace CompleteItemOut
                                 if (dblQuantity == Quantity)
                                 {
                                     grdCompleteLineAbsent.Rows[intRow].DefaultCellStyle.ForeColor = Color.Blue;
-                                    Image oImage = Image.FromFile(clsPublicVariables.gstrAppPatchBitmap + "\\" + "OK_16.ico");
+                                    Image oImage = Image.FromFile((clsPublicVariables.gstrAppPatchBitmap + "\\" + "OK_16.ico").Replace('\\', System.IO.Path.DirectorySeparatorChar));
                                     grdCompleteLineAbsent.Rows[intRow].Cells[1].Value = oImage;
 
                                     if (mstrSongWithLineComplete == "Y")
@@ -693,19 +693,19 @@ namespace CompleteItemOut
                                 if (dblQuantity > Quantity && Quantity > 0)
                                 {
                                     grdCompleteLineAbsent.Rows[intRow].DefaultCellStyle.ForeColor = Color.Green;
-                                    Image oImage = Image.FromFile(clsPublicVariables.gstrAppPatchBitmap + "\\" + "FG_16.ico");
+                                    Image oImage = Image.FromFile((clsPublicVariables.gstrAppPatchBitmap + "\\" + "FG_16.ico").Replace('\\', System.IO.Path.DirectorySeparatorChar));
                                     grdCompleteLineAbsent.Rows[intRow].Cells[1].Value = oImage;
                                 }
                                 if (dblQuantity > Quantity && Quantity == 0)
                                 {
                                     grdCompleteLineAbsent.Rows[intRow].DefaultCellStyle.ForeColor = Color.Black;
-                                    Image oImage = Image.FromFile(clsPublicVariables.gstrAppPatchBitmap + "\\" + "EmptyIcon.ico");
+                                    Image oImage = Image.FromFile((clsPublicVariables.gstrAppPatchBitmap + "\\" + "EmptyIcon.ico").Replace('\\', System.IO.Path.DirectorySeparatorChar));
                                     grdCompleteLineAbsent.Rows[intRow].Cells[1].Value = oImage;
                                 }
                                 if (dblQuantity < Quantity)
                                 {
                                     grdCompleteLineAbsent.Rows[intRow].DefaultCellStyle.ForeColor = Color.Red;
-                                    Image oImage = Image.FromFile(clsPublicVariables.gstrAppPatchBitmap + "\\" + "NK_16.ico");
+                                    Image oImage = Image.FromFile((clsPublicVariables.gstrAppPatchBitmap + "\\" + "NK_16.ico").Replace('\\', System.IO.Path.DirectorySeparatorChar));
                                     grdCompleteLineAbsent.Rows[intRow].Cells[1].Value = oImage;
                                     cPlayWave.SoundLineCplWarning();
                                 }

@@ -498,20 +498,24 @@ namespace CompleteItemOut
             int intCplEntry = 0;
 
             cAppIni.SaveRejestrValue("LastUseAppScan", DateTime.Now.ToString());
-            if (!CheckWork() || ScanBarCodeService(strBarCode))
+            if (!CheckWork())
             {
                 return;
             }
+            // Kolejność: kod towaru dokumentu, kod dokumentu, kod czynności, kod obcy
             if (mintCplEntry <= 0 || !cCompleteItem.CheckExistsBarCodeComp(mintCplEntry, strBarCode, clsPublicVariables.gintUserSign,
                 ref dblQuantity, ref dblQuantityTmp, ref strSimpleOrPack, ref dblPackQuantity, ref strItemName, ref strItemCode,
                 ref intLineNum, ref strErrDesc))
             {
-                // Kod dokumentu - przejście na dokument
                 if (clsPublicVariables.gstrSerchDocScan == "Y" &&
                     cCompleteItem.ScanBarCodeDoc(strBarCode, clsPublicVariables.gintUserSign, "zmien", ref intCplEntry, ref strErrDoc) && intCplEntry > 0)
                 {
                     SetCplNumber(intCplEntry);
                     ShowMessage("Przełączenie do dokumentu " + lblDocNum.Text, false, 2);
+                    return;
+                }
+                if (ScanBarCodeService(strBarCode))
+                {
                     return;
                 }
                 cPlayWave.SoundScanCodeNotFind();

@@ -189,7 +189,7 @@ namespace CompleteItemOut
                 // failed save leaves the previous Tag and the image cleared by the caller.
                 if (cFile.FileExistWithPatch(strFilePatchSaveHor) == true)
                 {
-                    oPicShowBarCodeHor.Load(strFilePatchSaveHor);
+                    oPicShowBarCodeHor.Load(strFilePatchSaveHor.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     // Tag keeps the full bitmap path. Printing reads it back, so a code has to be
                     // generated and loaded before Print is pressed.
                     oPicShowBarCodeHor.Tag = strFilePatchSaveHor.ToString();
@@ -201,7 +201,7 @@ namespace CompleteItemOut
         {
             // The using block releases the bitmap file after each page. This way the same file can
             // be written again by a later refresh.
-            using (Image i = Image.FromFile(picShowBarCode.Tag.ToString()))
+            using (Image i = Image.FromFile(picShowBarCode.Tag.ToString().Replace('\\', System.IO.Path.DirectorySeparatorChar)))
             {
                 Point p = new Point(100,100);
                 e.Graphics.DrawImage(i,p);

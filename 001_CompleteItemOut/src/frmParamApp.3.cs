@@ -477,7 +477,7 @@ namespace CompleteItemOut
                 // blnDeleteBitmapHor removed it.
                 if (oFile.FileExistWithPatch(strFilePatchH))
                 {
-                    oPicShowBarCodeHor.Load(strFilePatchH);
+                    oPicShowBarCodeHor.Load(strFilePatchH.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     // Tag holds the bitmap path that the print handlers read later.
                     oPicShowBarCodeHor.Tag = strFilePatchH.ToString();
                 }
@@ -526,7 +526,7 @@ namespace CompleteItemOut
         {
             // The image is drawn once at (100,100) in page units. HasMorePages is never set, so
             // one page is printed.
-            System.Drawing.Image i = System.Drawing.Image.FromFile(picShowBarCode.Tag.ToString());
+            System.Drawing.Image i = System.Drawing.Image.FromFile(picShowBarCode.Tag.ToString().Replace('\\', System.IO.Path.DirectorySeparatorChar));
             System.Drawing.Point loc = new System.Drawing.Point(100, 100);
             e.Graphics.DrawImage(i, loc);
         }

@@ -336,7 +336,7 @@ namespace CompleteItemOut
                     intCplEntry = Convert.ToInt32(grdShowDoc.Rows[i].Cells[grdShowDoc.ColumnCount - 2].Value);
                     if (intCplEntry == mintCplEntry)
                     {
-                        Image img = Image.FromFile(clsPublicVariables.gstrAppPatchBitmap + @"\ARROW_16.ico");
+                        Image img = Image.FromFile((clsPublicVariables.gstrAppPatchBitmap + @"\ARROW_16.ico").Replace('\\', System.IO.Path.DirectorySeparatorChar));
                         grdShowDoc.Rows[i].Cells[0].Value = (Image)img;
                         break;
                     }

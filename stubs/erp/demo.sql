@@ -21,3 +21,7 @@ insert into jop_cpl_complate_nag (DocEntry,TransType,DocNum,DocNumFull,DocDate,N
 insert into jop_cpl_complate_lin (CplEntry,LineNum,ItemCode,ItemName,BarCode,BarCodePack,PackCount,Quantity,AbsentCode)
  select n.CplEntry,l.LineNum,i.ItemCode,i.ItemName,i.BarCode,i.BarCodePack,i.PackCount,l.Quantity,case when i.BarCode = '' then 'Y' else 'N' end
    from jop_cpl_complate_nag n join erp_doc_lin l on l.DocEntry = n.DocEntry join erp_item i on i.ItemCode = l.ItemCode;
+
+-- wydruk seryjny (OceanGenRap -1 ... Invoice DEMO ...): faktura 101 w paczce wydrukow klucza DEMO
+insert into jop_adn_ob_docn_print values (1,101);
+insert into "##jop_adn_ob_doc_add_ob_tym" values (1,'DEMO');

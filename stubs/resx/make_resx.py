@@ -75,7 +75,7 @@ def entry(key, kind, n=0):
 
 
 def write_resx(path, entries):
-    head = ('<?xml version="1.0" encoding="utf-8"?>\n<root>\n'
+    head = ('<?xml version="1.0" encoding="utf-8"?>\n<!-- Placeholder art written by stubs/resx/make_resx.py -->\n<root>\n'
             '    <resheader name="resmimetype"><value>text/microsoft-resx</value></resheader>\n'
             '    <resheader name="version"><value>2.0</value></resheader>\n'
             '    <resheader name="reader"><value>System.Resources.ResXResourceReader, %s</value></resheader>\n'
