@@ -405,7 +405,7 @@ create function jop_cpl_cmb_pack(p_combo text default '', p_cplentry int default
   returns table(Value int, Name text)
   language sql as $$
   select Value, Name from (
-    select 0 as Value, case p_combo when 'dtcPackNum' then 'Wszystkie' else 'Brak' end as Name
+    select case p_combo when 'dtcTempletePrint' then -1 else 0 end as Value, case p_combo when 'dtcPackNum' then 'Wszystkie' else 'Brak' end as Name
     union all
     select distinct PackNum, case when PackNum = 9999 then 'Bez paczki' else 'Paczka ' || PackNum end from (
       select PackNum from jop_cpl_pack where CplEntry = p_cplentry and PackStatus = 'O'
@@ -413,7 +413,7 @@ create function jop_cpl_cmb_pack(p_combo text default '', p_cplentry int default
       union select case when PackNum = 0 then 9999 else PackNum end from jop_cpl_pack_lin where CplEntry = p_cplentry) p
      where p_combo = 'dtcPackNum' or (p_combo = 'dtcPackNumCancel' and PackNum <> 9999)
     union all
-    select ID, RaportNameOut from jop_cpl_rap_raport where p_combo = 'dtcTempletePrint') x
+    select ID, RaportNameOut from jop_cpl_rap_raport where p_combo = 'dtcTempletePrint' and RaportName in ('CompleteItemOut', 'CompletePackList')) x
   order by Value $$;
 
 -- grid zawartosci paczek (kolumna 3 nazwa, przedostatnia nazwa, ostatnia numer paczki; 9999 - bez paczki)
@@ -454,3 +454,18 @@ begin
   update jop_cpl_pack set PackStatus = 'A' where CplEntry = p_cplentry and PackNum = p_packnum;
   return query select ''::text, 0;
 end $$;
+
+-- pozycje zlecenia w siatce formy kompletacji (ostatnia kolumna LineNum - zaznaczenie skanowanej pozycji)
+create function jop_cpl_grd_doc_lin(p_cplentry int default 0, p_usersign int default 0, p_hostname text default '')
+  returns table(" ;Ico:PIC:N:X:24:32:N:NULL:NULL" text, "Lp.;LineNo:TXT:N:N:40:64:N:NULL:NULL" int,
+    "Kod towaru;ItemCode:TXT:N:T:120:16:N" text, "Nazwa towaru;ItemName:TXT:N:T:300:16:N" text,
+    "Zamówiono;QtyOrder:TXT:N:N:80:64:N" float8, "Wydano;QtyOut:TXT:N:N:80:64:N" float8,
+    "Kod sztuki;BarCode:TXT:N:T:110:16:N" text, "Kod opak.;BarCodePack:TXT:N:T:110:16:N" text,
+    "Opak.;PackCount:TXT:N:N:60:64:N" float8, "Bez kodu;Absent:TXT:N:T:60:32:N" text,
+    "LineNum;LineNum:TXT:N:N:0:64:N" int)
+  language sql as $$
+  select case when l.QuantityScan = l.Quantity then 'OK_16.ico' when l.QuantityScan > l.Quantity then 'NK_16.ico'
+              when l.QuantityScan > 0 then 'FG_16.ico' else 'EmptyIcon.ico' end,
+    l.LineNum, l.ItemCode, l.ItemName, l.Quantity, l.QuantityScan, l.BarCode, l.BarCodePack, l.PackCount,
+    case when l.AbsentCode = 'Y' or l.BarCode = '' then 'Tak' else '' end, l.LineNum
+  from jop_cpl_v_lin l where l.CplEntry = p_cplentry order by l.LineNum $$;

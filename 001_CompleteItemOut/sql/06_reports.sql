@@ -44,7 +44,7 @@ create function jop_cpl_cmb_raport(p_combo text default '')
   order by Ord, Sort $$;
 
 -- grid naglowkow zlecen; komorki grida 3, 5, 7, 8, 9 (bez kolumny klucza) = typ, numer, data, kod i nazwa klienta
--- (frmReports -> frmReportsDetal.SetStartParam), kolumna 0 obrazek otwiera szczegoly, ostatnia CplEntry
+-- (frmReports -> frmReportsDetal.SetStartParam), kolumna 0 obrazek (Bitmap\ARROW_16.ico) otwiera szczegoly, ostatnia CplEntry
 create function jop_cpl_grd_rap_doc_nag(p_datefrom text default 'NULL', p_dateto text default 'NULL', p_doctype int default -1,
     p_user int default -1, p_docstatus int default -1, p_usersign int default 0, p_param int default 0,
     p_cardcode text default '', p_multiuser text default 'N')
@@ -58,7 +58,7 @@ create function jop_cpl_grd_rap_doc_nag(p_datefrom text default 'NULL', p_dateto
     "Błędne poz.;LinesBad:TXT:N:N:70:64:N:NULL:NULL" int, "Zamknięto;CloseDate:TXT:N:T:120:16:N:NULL:NULL" text,
     "CplEntry;CplEntry:TXT:N:T:0:16:N:NULL:NULL" int)
   language sql as $$
-  select (row_number() over (order by r.DocDateAdd, r.CplEntry))::text, '', r.CplEntry,
+  select (row_number() over (order by r.DocDateAdd, r.CplEntry))::text, 'ARROW_16.ico', r.CplEntry,
     case r.DocStatus when 'O' then 'Otwarta' when 'Z' then 'Zamknięta' else 'Anulowana' end
       || case when r.DocStatus = 'Z' and r.LinesBad > 0 then '±k:LightCoral' else '' end,
     r.ShortName, to_char(r.DocDateAdd, 'YYYY-MM-DD HH24:MI'), r.DocNumFull, coalesce(u.UserName, ''),

@@ -107,17 +107,27 @@ end $$;
 -- combo formy parametrow (wartosci tekstowe): dtcUnitPackName, dtcTemplPrint (nazwa raportu), cmbGroupUser (GroupSign),
 -- cmbLoginSub (uzytkownik ERP, -1 brak); drugi parametr X/A/U bez znaczenia
 create function jop_cpl_cmb_param_app(p_combo text default '', p_mode text default 'X')
-  returns table(Value text, Name text)
-  language sql as $$
-  select Value, Name from (
-    select 1 as Ord, v as Value, s as Name from (values ('1', 'Paczka'), ('2', 'Karton'), ('3', 'Opakowanie'), ('4', 'Zgrzewka')) x(v, s)
-     where p_combo = 'dtcUnitPackName'
-    union all select 1, RaportName, RaportNameOut from jop_cpl_rap_raport
-     where p_combo = 'dtcTemplPrint' and RaportName in ('CompleteItemOut', 'CompletePackList')
-    union all select 1, GroupSign::text, GroupName from jop_cpl_user_group where p_combo = 'cmbGroupUser'
-    union all select 0, '-1', 'Brak' where p_combo = 'cmbLoginSub'
-    union all select 1, UserSub::text, UserName from erp_user where p_combo = 'cmbLoginSub') x
-  order by Ord, Value $$;
+  returns refcursor
+  language plpgsql as $$
+declare c refcursor := 'cmb_param_app';
+begin
+  -- grupy i loginy ERP: wartosc int (SelectedValue = int w formie), pozostale listy: wartosc tekstowa
+  if p_combo in ('cmbGroupUser', 'cmbLoginSub') then
+    open c for select Value, Name from (
+      select 1 as Ord, GroupSign as Value, GroupName as Name from jop_cpl_user_group where p_combo = 'cmbGroupUser'
+      union all select 0, -1, 'Brak' where p_combo = 'cmbLoginSub'
+      union all select 1, UserSub, UserName from erp_user where p_combo = 'cmbLoginSub') x
+    order by Ord, Value;
+  else
+    open c for select Value, Name from (
+      select v as Value, s as Name from (values ('1', 'Paczka'), ('2', 'Karton'), ('3', 'Opakowanie'), ('4', 'Zgrzewka')) x(v, s)
+       where p_combo = 'dtcUnitPackName'
+      union all select RaportName, RaportNameOut from jop_cpl_rap_raport
+       where p_combo = 'dtcTemplPrint' and RaportName in ('CompleteItemOut', 'CompletePackList')) x
+    order by Value;
+  end if;
+  return c;
+end $$;
 
 -- ListView uzytkownikow: ostatnie piec kolumn GroupSign, UserSign, UserName, UserActive, UserLog
 create function jop_cpl_grd_user()

@@ -63,8 +63,6 @@ namespace CompleteItemOut
             this.frmMessage = new System.Windows.Forms.GroupBox();
             this.lblMessageDesc = new System.Windows.Forms.Label();
             this.lblMessage = new System.Windows.Forms.Label();
-            this.frmScanStatus = new System.Windows.Forms.GroupBox();
-            this.prgScanStatus = new System.Windows.Forms.ProgressBar();
             this.txtScanBarCode = new System.Windows.Forms.TextBox();
             this.timTimerScan = new System.Windows.Forms.Timer(this.components);
             this.timTimerMessage = new System.Windows.Forms.Timer(this.components);
@@ -74,7 +72,6 @@ namespace CompleteItemOut
             this.frmDoc.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grdCompleteLine)).BeginInit();
             this.frmMessage.SuspendLayout();
-            this.frmScanStatus.SuspendLayout();
             this.SuspendLayout();
             // 
             // mnuMain
@@ -317,7 +314,7 @@ namespace CompleteItemOut
             this.grdCompleteLine.ReadOnly = true;
             this.grdCompleteLine.RowHeadersVisible = false;
             this.grdCompleteLine.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.grdCompleteLine.Size = new System.Drawing.Size(990, 390);
+            this.grdCompleteLine.Size = new System.Drawing.Size(990, 420);
             this.grdCompleteLine.TabIndex = 3;
             this.grdCompleteLine.TabStop = false;
             this.grdCompleteLine.Click += new System.EventHandler(this.grdCompleteLine_Click);
@@ -327,7 +324,7 @@ namespace CompleteItemOut
             // 
             this.lblFoot.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.lblFoot.Font = fontLabel;
-            this.lblFoot.Location = new System.Drawing.Point(3, 532);
+            this.lblFoot.Location = new System.Drawing.Point(3, 562);
             this.lblFoot.Name = "lblFoot";
             this.lblFoot.Size = new System.Drawing.Size(990, 24);
             this.lblFoot.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -337,7 +334,7 @@ namespace CompleteItemOut
             this.frmMessage.Controls.Add(this.lblMessageDesc);
             this.frmMessage.Controls.Add(this.lblMessage);
             this.frmMessage.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.frmMessage.Location = new System.Drawing.Point(3, 556);
+            this.frmMessage.Location = new System.Drawing.Point(3, 588);
             this.frmMessage.Name = "frmMessage";
             this.frmMessage.Size = new System.Drawing.Size(990, 34);
             this.frmMessage.TabIndex = 4;
@@ -359,27 +356,9 @@ namespace CompleteItemOut
             this.lblMessage.Name = "lblMessage";
             this.lblMessage.Size = new System.Drawing.Size(875, 19);
             // 
-            // frmScanStatus
-            // 
-            this.frmScanStatus.Controls.Add(this.prgScanStatus);
-            this.frmScanStatus.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.frmScanStatus.Location = new System.Drawing.Point(3, 590);
-            this.frmScanStatus.Name = "frmScanStatus";
-            this.frmScanStatus.Size = new System.Drawing.Size(990, 32);
-            this.frmScanStatus.TabIndex = 5;
-            this.frmScanStatus.TabStop = false;
-            // 
-            // prgScanStatus
-            // 
-            this.prgScanStatus.Location = new System.Drawing.Point(7, 12);
-            this.prgScanStatus.Name = "prgScanStatus";
-            this.prgScanStatus.Size = new System.Drawing.Size(976, 16);
-            this.prgScanStatus.Style = System.Windows.Forms.ProgressBarStyle.Continuous;
-            this.prgScanStatus.TabIndex = 0;
-            // 
             // txtScanBarCode
             // 
-            this.txtScanBarCode.Location = new System.Drawing.Point(12, 600);
+            this.txtScanBarCode.Location = new System.Drawing.Point(-100, 600);
             this.txtScanBarCode.Multiline = true;
             this.txtScanBarCode.Name = "txtScanBarCode";
             this.txtScanBarCode.Size = new System.Drawing.Size(100, 20);
@@ -416,7 +395,6 @@ namespace CompleteItemOut
             this.ClientSize = new System.Drawing.Size(996, 626);
             this.ControlBox = false;
             this.Controls.Add(this.txtScanBarCode);
-            this.Controls.Add(this.frmScanStatus);
             this.Controls.Add(this.frmMessage);
             this.Controls.Add(this.lblFoot);
             this.Controls.Add(this.grdCompleteLine);
@@ -435,7 +413,6 @@ namespace CompleteItemOut
             this.frmDoc.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.grdCompleteLine)).EndInit();
             this.frmMessage.ResumeLayout(false);
-            this.frmScanStatus.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -474,8 +451,6 @@ namespace CompleteItemOut
         private System.Windows.Forms.GroupBox frmMessage;
         private System.Windows.Forms.Label lblMessageDesc;
         private System.Windows.Forms.Label lblMessage;
-        private System.Windows.Forms.GroupBox frmScanStatus;
-        private System.Windows.Forms.ProgressBar prgScanStatus;
         private System.Windows.Forms.TextBox txtScanBarCode;
         private System.Windows.Forms.Timer timTimerScan;
         private System.Windows.Forms.Timer timTimerMessage;

@@ -51,9 +51,6 @@ namespace CompleteItemOut
         string mstrBarCode = "";
         bool mblnStartScan = false;
         DateTime mdtStartScan;
-        int mintProgressScan = 0;
-        int mintProgressScanMax = 12;
-        int mintAddValueProgress = 4;
 
         public double Quantity
         {
@@ -91,10 +88,6 @@ namespace CompleteItemOut
             clsFormParam cFormParam = new clsFormParam();
             ToolStripMenuItem oMenuItem = cFormParam.AddDropDownItemsMenu(oMenuStrip, "mnuMainWindow", "Kompletacja", "mnuMainWin_CompleteItem", imgList, 0);
             oMenuItem.Click += new EventHandler(this.mnuMenuItemSub_Click);
-
-            txtScanBarCode.Left = -100;
-            prgScanStatus.Minimum = 0;
-            prgScanStatus.Maximum = mintProgressScanMax;
 
             SetGridParam();
             SetDocParam();
@@ -304,18 +297,8 @@ namespace CompleteItemOut
                 grdCompleteLine.Rows[intRow].Height = mintRowsHeight;
             }
             grdCompleteLine.DefaultCellStyle.Font = cFormFunc.ChangeFontBold(cFormFunc.ChangeFontSize(grdCompleteLine.DefaultCellStyle.Font, mintFontSize), mblnFontBold);
-            switch (mstrCellBorderStyle)
-            {
-                case "None":
-                    grdCompleteLine.CellBorderStyle = DataGridViewCellBorderStyle.None;
-                    break;
-                case "RaisedHorizontal":
-                    grdCompleteLine.CellBorderStyle = DataGridViewCellBorderStyle.RaisedHorizontal;
-                    break;
-                default:
-                    grdCompleteLine.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
-                    break;
-            }
+            DataGridViewCellBorderStyle oBorderStyle;
+            grdCompleteLine.CellBorderStyle = Enum.TryParse(mstrCellBorderStyle, out oBorderStyle) ? oBorderStyle : DataGridViewCellBorderStyle.Raised;
             // Szerokości kolumn zapisane w frmCompletateParam (pole 9)
             string[] strTabWidth = mstrColWidth.Split(',');
             for (int i = 0; i < strTabWidth.Length && i < grdCompleteLine.Columns.Count; i++)
@@ -472,15 +455,11 @@ namespace CompleteItemOut
             mstrBarCode = "";
             mblnStartScan = false;
             timTimerScan.Enabled = false;
-            prgScanStatus.Value = 0;
-            mintProgressScan = 0;
             txtScanBarCode.Text = "";
         }
 
         private void timTimerScan_Tick(object sender, EventArgs e)
         {
-            mintProgressScan = (mintProgressScan + mintAddValueProgress) % (mintProgressScanMax + 1);
-            prgScanStatus.Value = mintProgressScan;
             // Zwłoka po rozpoczęciu skanowania - kod niezakończony jest usuwany
             if (clsPublicVariables.gintTimeNotUseExtraStartScan > 0 &&
                 DateTime.Now.Subtract(mdtStartScan).TotalSeconds >= clsPublicVariables.gintTimeNotUseExtraStartScan)
@@ -672,6 +651,11 @@ namespace CompleteItemOut
             ofrmAbsentForm.SetObjectMainForm(ofrmMain, oMenuStrip);
             ofrmAbsentForm.ShowDialog();
             RefreshComplate();
+            if (mdblNotCplLine == 0)
+            {
+                cPlayWave.SoundCplDocOk();
+                ShowMessage("Dokument skompletowany", false, 3);
+            }
             SetFocusScanBarCode();
         }
 

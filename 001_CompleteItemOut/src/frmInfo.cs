@@ -480,7 +480,7 @@ namespace CompleteItemOut
 
                 // An empty host name makes Dns.GetHostEntry resolve the local machine. Its name
                 // becomes part of the file name, and all its addresses are written as IP lines.
-                IPHostEntry ipHostInfo = Dns.GetHostEntry(strHostName);
+                IPHostEntry ipHostInfo = Dns.GetHostEntry(Dns.GetHostName()); // Mono: dla "" HostName jest pusty
                 strHostName = ipHostInfo.HostName;
                 
                 string AktPath = Application.ExecutablePath;

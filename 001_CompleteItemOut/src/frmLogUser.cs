@@ -201,7 +201,7 @@ namespace CompleteItemOut
                 }
                 
                 mstrBarCode = "";
-                blnStartScan = true;
+                blnStartScan = false;
                 timTimerScan.Enabled = false;
                 prgScanStatus.Value = 0;
                 mintProgressScan = 0;

@@ -1616,7 +1616,7 @@ namespace CompleteItemOut
 
                         // Host lookup of an empty name returns the entry for the local machine,
                         // giving its name and all its addresses.
-                        System.Net.IPHostEntry strServerDataHost = System.Net.Dns.GetHostEntry(strServerName);
+                        System.Net.IPHostEntry strServerDataHost = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName()); // Mono: dla "" HostName jest pusty
                         strServerName = strServerDataHost.HostName;
                         strBody = strBody + "Komputer:" + strServerName + "\r\n";
                         for (int intI = 0; intI < strServerDataHost.AddressList.Length; intI++)

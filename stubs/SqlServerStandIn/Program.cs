@@ -315,13 +315,26 @@ class Session
 
     Result Run(string sql, List<object> args)
     {
-        using var cmd = new NpgsqlCommand(sql, pg);
+        // transakcja na polecenie: kursor (refcursor) zwrócony przez funkcję żyje do jej końca
+        using var tx = pg.BeginTransaction();
+        using var cmd = new NpgsqlCommand(sql, pg, tx);
         foreach (var a in args) cmd.Parameters.Add(new NpgsqlParameter { Value = a ?? DBNull.Value, NpgsqlDbType = NpgsqlDbType.Unknown });
         // ATTENTION (Cancel klienta) albo zerwane połączenie w trakcie wykonania -> przerwanie polecenia w PostgreSQL; DONE_ATTN idzie potem z pętli Run
         using var watch = new Timer(_ => { try { if (tcp.Client.Poll(0, SelectMode.SelectRead)) cmd.Cancel(); } catch { } }, null, 200, 200);
+        var r = Read(cmd, out bool blnCursor);
+        // funkcja zwracająca refcursor (wynik o typach zależnych od gałęzi, jak procedura T-SQL): wynikiem jest zawartość kursora
+        if (blnCursor && r.Rows.Count == 1)
+            using (var fetch = new NpgsqlCommand("fetch all from \"" + r.Rows[0][0] + "\"", pg, tx)) r = Read(fetch, out _);
+        tx.Commit();
+        return r;
+    }
+
+    static Result Read(NpgsqlCommand cmd, out bool blnCursor)
+    {
         var r = new Result();
         using (var rd = cmd.ExecuteReader())
         {
+            blnCursor = rd.FieldCount == 1 && rd.GetDataTypeName(0) == "refcursor";
             for (int i = 0; i < rd.FieldCount; i++) { r.Names.Add(rd.GetName(i)); r.Types.Add(rd.GetFieldType(i)); }
             while (rd.Read()) { var row = new object[rd.FieldCount]; rd.GetValues(row); r.Rows.Add(row); }
             rd.Close();

@@ -108,14 +108,10 @@ namespace genrap.engine
             }
             finally
             {
-                // podgląd/wydruk "zamknięty": Quit po powrocie do pętli komunikatów (bez niej od razu)
+                // podgląd/wydruk "zamknięty": Quit po powrocie do pętli komunikatów; bez pętli (wydruk seryjny) program kończy się sam
                 QuitHandler q = Quit;
-                if (blnQuit && q != null)
-                {
-                    SynchronizationContext ctx = SynchronizationContext.Current;
-                    if (ctx != null) ctx.Post(delegate { q(); }, null);
-                    else q();
-                }
+                SynchronizationContext ctx = SynchronizationContext.Current;
+                if (blnQuit && q != null && ctx != null) ctx.Post(delegate { q(); }, null);
             }
         }
 

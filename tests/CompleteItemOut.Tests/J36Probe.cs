@@ -13,24 +13,30 @@ namespace CompleteItemOut.Tests
         [Fact]
         public void Probe()
         {
-            string log = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "ErrLog.ini");
-            o.WriteLine("log " + log + " exe " + Application.ExecutablePath);
-            long n0 = File.Exists(log) ? new FileInfo(log).Length : 0;
-            using (frmMain f = ZaBramka())
-            {
-                o.WriteLine("Text=" + f.Text + " block=" + clsPublicVariables.gblnBlockAppToUse);
-                foreach (ToolStripItem it in Pole<MenuStrip>(f, "mnuMain").Items) o.WriteLine(it.Name + " " + it.Enabled);
-                foreach (var r in clsPublicVariables.glstServiceBarCode) o.WriteLine(string.Join("|", r));
-                o.WriteLine("rights " + string.Join(",", clsPublicVariables.glstRightsChangeCode));
-                o.WriteLine("logout " + clsPublicVariables.gintLogoutTimeNotUseDef + " check " + clsPublicVariables.gintTimeCheckExistsDocSec + " minlen " + clsPublicVariables.gintMinLenghtBarCode);
-                o.WriteLine("sound " + Wywolaj(f, "TestExistsSoundFile"));
-                o.WriteLine("product " + new clsMain().ConfirmProduct());
-                int a=0,b=0,c=0,d=0; string e="";
-                o.WriteLine("exists " + new clsMain().ExistsNewCpl(-1, ref a, ref b, ref c, ref d, ref e) + " " + a + " " + b + " " + c + " " + d + " " + e);
-                o.WriteLine("bad " + new clsMain().GetParamUser(-1, "Brak", "x"));
-                o.WriteLine("after " + new clsMain().GetParamUser(-1, "LogScan", "x"));
-            }
-            if (File.Exists(log)) { var fs = File.ReadAllText(log); o.WriteLine("LOG:" + fs.Substring((int)Math.Min(n0, fs.Length))); }
+            frmMain f = ZaBramka();
+            clsAppIni cAppIni = new clsAppIni();
+            try {
+            Sql("update jop_cpl_param_user set LogoutTimeNotUse = '1' where UserSign = -1");
+            f.SetStartParamApp();
+            o.WriteLine("def " + clsPublicVariables.gintLogoutTimeNotUseDef);
+            Zaloguj(f, "2222");
+            o.WriteLine("user " + clsPublicVariables.gintUserSign + " " + clsPublicVariables.gblnLogUser + " notlogout " + Pole<bool>(f, "blnNotLogoutUser"));
+            Cursor.Position = new System.Drawing.Point(0, 0); Czekaj(100);
+            cAppIni.SaveRejestrValue("LastUseApp", DateTime.Now.AddMinutes(-2).ToString());
+            cAppIni.SaveRejestrValue("LastUseAppScan", DateTime.Now.AddMinutes(-2).ToString());
+            o.WriteLine("reg " + cAppIni.GetRejestrValue("LastUseApp") + " / " + cAppIni.GetRejestrValue("LastUseAppScan"));
+            o.WriteLine("cond " + clsPublicVariables.gblnLogUser + clsPublicVariables.gintUserSign + Pole<bool>(f, "blnNotLogoutUser") + " lbl " + Pole<Label>(f.MdiChildren.OfType<frmLogUser>().First(), "lblMessage").Text);
+            Pole<Timer>(f, "timCheckNewCpl").Tick += (a, b) => o.WriteLine("tick " + DateTime.Now.ToString("HH:mm:ss.fff") + " " + clsPublicVariables.gintUserSign + " " + Pole<int>(f, "mintCheckNewCplTime") + " " + Pole<int>(f, "mintCheckNewCplTimeConst") + " " + cAppIni.GetRejestrValue("LastUseApp") + " nl=" + Pole<bool>(f, "blnNotLogoutUser") + " log=" + clsPublicVariables.gblnLogUser + " mdi=" + string.Join(",", f.MdiChildren.Select(m => m.Name)));
+            f.MouseMove += (a, b) => o.WriteLine("mousemove " + b.Location);
+            o.WriteLine("start " + DateTime.Now.ToString("HH:mm:ss.fff"));
+            Pole<Timer>(f, "timCheckNewCpl").Enabled = true;
+            Czekaj(1700);
+            o.WriteLine("lbl " + Pole<Label>(f.MdiChildren.OfType<frmLogUser>().First(), "lblMessage").Text);
+            o.WriteLine("ticks " + Pole<int>(f, "mintCheckNewCplTime") + " reg " + cAppIni.GetRejestrValue("LastUseApp") + " / " + cAppIni.GetRejestrValue("LastUseAppScan"));
+            o.WriteLine("user " + clsPublicVariables.gintUserSign + " " + clsPublicVariables.gblnLogUser);
+            } finally {
+            Sql("update jop_cpl_param_user set LogoutTimeNotUse = '-1' where UserSign = -1");
+            Zamknij(f); }
         }
     }
 }

@@ -12,7 +12,7 @@ namespace CompleteItemOut.Tests
     public class StartTests
     {
         /// <summary>InstalKlient: "Instaluj" na wskazanym folderze (przez kod formy instalatora)</summary>
-        static inst::InstalatorReg.frmInstalReg Instaluj(string strFolder)
+        internal static inst::InstalatorReg.frmInstalReg Instaluj(string strFolder)
         {
             inst::InstalatorReg.frmInstalReg ofrmInst = new inst::InstalatorReg.frmInstalReg();
             ofrmInst.Show();
