@@ -131,7 +131,8 @@ begin
   for iCpl in select n.CplEntry from jop_cpl_complate_nag n
                where n.DocStatus = 'O' and n.CplEntry::text = any(string_to_array(replace(p_cplentryall, ' ', ''), ',')) loop
     if p_closeorclear = 'CLOSE' then
-      perform jop_cpl_close(iCpl, p_usersign, 'M', 'Y');
+      perform jop_cpl_close(iCpl, p_usersign, 'M', case when exists (select 1 from jop_cpl_v_lin l
+        where l.CplEntry = iCpl and l.QuantityScan <> l.Quantity) then 'Y' else 'N' end);
     else
       delete from jop_cpl_scan_code_tmp where CplEntry = iCpl;
       delete from jop_cpl_user_active where CplEntry = iCpl;

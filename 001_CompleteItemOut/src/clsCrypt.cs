@@ -23,8 +23,9 @@ namespace CompleteItemOut
             System.Random RandomInt = new System.Random();
 
             String strPrefix = cSQL.Right("0" + DateTime.Now.Day.ToString(), 2) + cSQL.Right("0" + DateTime.Now.Month.ToString(), 2) + cSQL.Right(DateTime.Now.Year.ToString(), 2);
-            strPrefix += cSQL.Right("1" + RandomInt.Next(1,100).ToString(), 2);
-            strPrefix += cSQL.Right("9" + RandomInt.Next(1, 100).ToString(), 2);
+            // cyfry losowe 1-7: cyfry 8/9 daja ";" obok ";;;" i odczyt (EcryptString) gubil znaki
+            strPrefix += cSQL.Right("1" + (RandomInt.Next(1, 8) * 11).ToString(), 2);
+            strPrefix += cSQL.Right("9" + (RandomInt.Next(1, 8) * 11).ToString(), 2);
 
             int inLpCount=0;
             strString = strPrefix + strString;

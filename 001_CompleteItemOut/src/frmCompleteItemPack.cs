@@ -100,7 +100,7 @@ namespace CompleteItemOut
             // cannot keep printing active.
             if (cSQL.IsNumeric(strTempletePrint))
             {
-                dtcTempletePrint.SelectedValue = strTempletePrint;
+                dtcTempletePrint.SelectedValue = Convert.ToInt32(strTempletePrint);
                 if (dtcTempletePrint.SelectedValue == null)
                 { dtcTempletePrint.SelectedValue = -1; }
 

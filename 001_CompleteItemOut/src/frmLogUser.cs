@@ -405,7 +405,6 @@ namespace CompleteItemOut
             lblLogUserName.Text = "";
             lblLogUserShow.Text = "Wylogowanie z systemu";
 
-            clsPublicVariables.gintUserSign = -1;
             clsPublicVariables.gstrUserName = "";
             clsPublicVariables.gblnLogUser = false;
             ofrmMainToolStripStatusLabel.Text = "";
@@ -415,6 +414,7 @@ namespace CompleteItemOut
 
             //Dopisanie informacji do rejestratora uruchomień formatek systemu
             cAllFormUseDB.ScanSaveArch(clsPublicVariables.gintUserSign, "", "Logout", FORM_NAME, "O");
+            clsPublicVariables.gintUserSign = -1;
 
             //Wyświetlenie informacji w pasku Menu o zalogowanym użytkowniku
             ofrmMain.ShowKeyUser(false);
@@ -554,7 +554,6 @@ namespace CompleteItemOut
                 lblLogUserName.Text = "";
                 lblLogUserShow.Text = "Wylogowanie z systemu";
 
-                clsPublicVariables.gintUserSign = -1;
                 clsPublicVariables.gstrUserName = "";
                 clsPublicVariables.gblnLogUser = false;
                 ofrmMainToolStripStatusLabel.Text = "";
@@ -565,6 +564,7 @@ namespace CompleteItemOut
                 //Dopisanie informacji do rejestratora uruchomień formatek systemu
                 cAllFormUseDB.ScanSaveArch(clsPublicVariables.gintUserSign, 
                     "", "logout-manual", FORM_NAME, "O");
+                clsPublicVariables.gintUserSign = -1;
 
                 //Wyświetlenie informacji w pasku Menu o zalogowanym użytkowniku
                 ofrmMain.ShowKeyUser(false);

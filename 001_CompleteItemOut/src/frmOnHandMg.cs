@@ -94,6 +94,7 @@ namespace CompleteItemOut
             //Pobranie danych do tablicy z ADO.NET, 0-pokazuj wszystko 1-zastosuj parametry
             int intParam = 0;
             FillOnHandMg(intParam);
+            SetGridParam();
 
             //Ustaw kursor w obszarze tekstowym
             txtKeySerch.Select();
@@ -442,7 +443,7 @@ namespace CompleteItemOut
                 // entries than the grid has columns, and each entry must be an integer.
                 string[] gridColWidth = strGrdColWidth.Split(',');
 
-                for (int intIndex = 0; intIndex < gridColWidth.Length; intIndex++)
+                for (int intIndex = 0; intIndex < gridColWidth.Length && intIndex < grdOnHandMg.Columns.Count; intIndex++)
                 {
                     grdOnHandMg.Columns[intIndex].Width = System.Convert.ToInt32(gridColWidth[intIndex]);
                 }

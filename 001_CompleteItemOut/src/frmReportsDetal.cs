@@ -114,7 +114,7 @@ namespace CompleteItemOut
             // entry.
             if (cSQL.IsNumeric(strTempPrint))
             {
-                dtcTempletePrint.SelectedValue = strTempPrint;
+                dtcTempletePrint.SelectedValue = Convert.ToInt32(strTempPrint);
                 if (dtcTempletePrint.SelectedValue == null)
                     dtcTempletePrint.SelectedValue = -1;
             }

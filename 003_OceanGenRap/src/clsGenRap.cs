@@ -213,6 +213,7 @@ namespace OceanGenRap
             {
                 for (int i = 0; i < lstDocEntry.Count; i++)
                 {
+                    lstRaportName.Clear(); lstRaportNamePdf.Clear(); lstRaportOrgOrCopy.Clear(); // raporty tylko bieżącego dokumentu
                     if (GetRaportNameOnDoc(Convert.ToInt32(lstDocEntry[i]), intUserSign, ref lstRaportName,ref lstRaportNamePdf,ref lstRaportOrgOrCopy, ref strPrinters, ref strErrDesc))
                     {
                         for (int j = 0; j < lstRaportName.Count; j++)
@@ -355,6 +356,7 @@ namespace OceanGenRap
             try
             {
                 
+                oTableColumnName.Clear(); oTableFieldsValue.Clear(); // parametry tylko bieżącego raportu (wydruk seryjny)
                 if (ActivateRaport(strRaportName, mstrPrefixNag, mstrPrefixLin, mstrPrefixProc, mstrPrefixIni, intStatus))
                 {
                     List<string> objRaportParam = new List<string>();

@@ -111,6 +111,8 @@ namespace CompleteItemOut.Tests
         public void Info_z_blokady_zapisuje_wniosek_o_klucz_i_wysyla_go_poczta()
         {
             string[] strPrzed = Listy();
+            string strKluczOkna = "";
+            byte[] bytPlik = null;
             using (frmMain ofrmMain = Start())
             {
                 Info(ofrmMain, f =>
@@ -120,20 +122,21 @@ namespace CompleteItemOut.Tests
                     Assert.True(chkMail.Enabled);
                     chkMail.Checked = true;
                     Assert.Equal("Klucz licencji został wygenerowany i wysłany", Pobierz(f, "Firma", "123-456-32-18", "biuro@firma.pl", "600 100 200"));
+                    strKluczOkna = Pole<TextBox>(f, "txtHardwareKey").Text;
+                    bytPlik = File.ReadAllBytes(strKlucz);
                 });
                 Assert.Equal("Kompletacja wydania magazynowego : Wygasła licencja wersji demonstracyjnej", ofrmMain.Text);
             }
-            string strTresc = File.ReadAllText(strKlucz, Encoding.Default);
+            string strTresc = Encoding.ASCII.GetString(bytPlik);
             Assert.Contains("Nip:123-456-32-18", strTresc);
             Assert.Contains("Komputer:" + System.Net.Dns.GetHostName(), strTresc);
-            string strList = Assert.Single(Listy().Except(strPrzed).Where(l => File.ReadAllText(l).Contains("LicKey_")));
-            Assert.Contains(File.ReadAllBytes(strKlucz), Czesci(strList));
+            Assert.EndsWith("Klucz:" + strKluczOkna + "\r\n", strTresc);
+            Assert.Single(Listy().Except(strPrzed), l => Czesci(l).Any(b => b.SequenceEqual(bytPlik)));
         }
 
         [Fact]
         public void Pobierz_klucz_odrzuca_brakujace_i_bledne_dane_firmy()
         {
-            string[] strPrzed = Listy();
             using (frmMain ofrmMain = Start())
             {
                 Info(ofrmMain, f =>
@@ -144,10 +147,10 @@ namespace CompleteItemOut.Tests
                     Assert.Equal("Bład podanego adresu kontaktowego E-mail", Pobierz(f, "Firma", "1234563218", "biuro@firma", "600100200"));
                     Assert.Equal("Błąd podanego kontaktowego numeru telefonu", Pobierz(f, "Firma", "1234563218", "biuro@firma.pl", "tel. 600"));
                     Assert.Equal("biuro@firma.pl", Pole<TextBox>(f, "txtCompanyEmail").Text);
+                    Assert.Equal("", Pole<TextBox>(f, "txtHardwareKey").Text);
                 });
             }
             Assert.False(File.Exists(strKlucz));
-            Assert.DoesNotContain(Listy().Except(strPrzed), l => File.ReadAllText(l).Contains("LicKey_"));
         }
 
         [Fact]

@@ -20,7 +20,7 @@ namespace CompleteItemOut.Tests
         {
             foreach (string strTab in new[] { "jop_cpl_scan_code_tmp", "jop_cpl_pack", "jop_cpl_pack_lin", "jop_cpl_user_active", "jop_cpl_complate_lin", "jop_cpl_complate_nag" })
                 Sql("delete from " + strTab + " where CplEntry in (9001, 9002)");
-            Sql("delete from erp_item where ItemCode like 'TST-%'");
+            Sql("delete from erp_item where ItemCode in ('TST-SZT', 'TST-OPK', 'TST-BK', 'TST-INNY')");
             if (blnUsun) return;
             Sql("insert into erp_item (ItemCode, ItemName, BarCode, BarCodePack, PackCount) values ('TST-SZT', 'Czekolada testowa', '" + KOD_SZT + "', '', 0)," +
                 " ('TST-OPK', 'Woda testowa', '5990000000020', '" + KOD_OPK + "', 6), ('TST-BK', 'Cukierki testowe', '', '', 0), ('TST-INNY', 'Sok testowy', '" + KOD_INNY + "', '', 0)");

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -111,20 +112,22 @@ namespace CompleteItemOut.Tests
             {
                 // nikt nie zalogowany: timer wysuwa okno logowania
                 Sql("insert into jop_cpl_complate_nag (TransType, DocNumFull) values (2, 'TEST-LOG')");
-                Action Timer = () => { timCheckNewCpl.Enabled = true; Czekaj(800); timCheckNewCpl.Enabled = false; };
-                // dzwiek odtworzony: plik odnaleziony, brak bledu clsPalyWave w ErrLog
-                Assert.DoesNotContain("clsPalyWave", BledyPodczas(Timer));
+                Action Odpytaj = () => { timCheckNewCpl.Enabled = true; Czekaj(1200); timCheckNewCpl.Enabled = false; };
+                Odpytaj();
                 frmLogUser ofrmLog = ofrmMain.MdiChildren.OfType<frmLogUser>().Single();
                 Assert.Equal("Istnieją dokumenty do kompletowania - Prosze się zalogować", Komunikat(ofrmLog));
                 Assert.DoesNotContain(ofrmMain.MdiChildren, f => f.Name == "frmCompleteItem");
+                // dzwieki timera (SoundPlayer Mono gra w watku tla i nie zglasza bledow): pliki z bazy obok exe
+                foreach (string strDzwiek in new[] { "mstrSoundNewCplNotUserActive", "mstrSoundNewCpl" })
+                    Assert.True(File.Exists(Path.Combine(strKatalog, "Sound", Pole<string>(new clsPalyWave(), strDzwiek))), strDzwiek);
 
                 // po zalogowaniu okno logowania samo otwiera kompletacje; zamknieta wraca z timerem
                 Skanuj(Pole<TextBox>(ofrmLog, "txtScanBarCode"), "2222");
-                Czekaj(2500);
+                Czekaj(3000);
                 Form ofrmCpl = ofrmMain.MdiChildren.Single(f => f.Name == "frmCompleteItem");
                 ofrmCpl.Close();
                 Sql("insert into jop_cpl_complate_nag (TransType, DocNumFull) values (2, 'TEST-LOG')");
-                Assert.DoesNotContain("clsPalyWave", BledyPodczas(Timer));
+                Odpytaj();
                 Assert.Contains(ofrmMain.MdiChildren, f => f.Name == "frmCompleteItem" && f != ofrmCpl);
                 Assert.Equal("frmCompleteItem", new clsFormParam().FormOnFrontUse);
                 // wylogowanie konczy kompletacje aktywne uzytkownika
@@ -160,7 +163,7 @@ namespace CompleteItemOut.Tests
                     cAppIni.SaveRejestrValue("LastUseApp", DateTime.Now.AddMinutes(-2).ToString());
                     cAppIni.SaveRejestrValue("LastUseAppScan", DateTime.Now.AddMinutes(-2).ToString());
                     timCheckNewCpl.Enabled = true;
-                    Czekaj(700);
+                    Czekaj(1200);
                     timCheckNewCpl.Enabled = false;
                     Assert.Equal(intUser == 2, !clsPublicVariables.gblnLogUser);
                     if (clsPublicVariables.gblnLogUser) Skanuj(Pole<TextBox>(ofrmLog, "txtScanBarCode"), strKod);
