@@ -13,8 +13,10 @@ stop() {
 }
 if [ "$1" = stop ]; then stop; exit 0; fi
 stop
+# karta dźwiękowa: urządzenie null ALSA (bez niego SoundPlayer z Mono kręci się w pętli)
+[ -f /etc/asound.conf ] || echo 'pcm.!default { type null }' >/etc/asound.conf
 mkdir -p $data/mail/new $data/mail/cur $data/mail/tmp && chown postgres $data
-[ -d $data/pg ] || su postgres -c "initdb -D $data/pg -U postgres --auth-local=trust --auth-host=scram-sha-256 -E UTF8 --locale=C.UTF-8" >$data/initdb.log
+rm -rf $data/pg; su postgres -c "initdb -D $data/pg -U postgres --auth-local=trust --auth-host=scram-sha-256 -E UTF8 --locale=C.UTF-8" >$data/initdb.log
 su postgres -c "pg_ctl -D $data/pg -o '-p $pgport -k $data -c listen_addresses=127.0.0.1' -l $data/pg.log -w start" >/dev/null
 psql -h $data -U postgres -q -c "drop database if exists cpl" -c "drop role if exists cpl" -c "create role cpl login password 'cpl'" -c "create database cpl owner cpl"
 PGUSER=cpl PGPASSWORD=cpl bash $top/001_CompleteItemOut/sql/load.sh cpl $1 >$data/load.log
