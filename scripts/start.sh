@@ -7,8 +7,8 @@ dotnet build -v q -nologo CompleteItemOut.sln
 bin=$top/001_CompleteItemOut/bin/Debug/net48
 mkdir -p $bin/PrintModule && cp -r 003_OceanGenRap/bin/Debug/net48/* $bin/PrintModule/
 bash scripts/services.sh demo
-trap 'bash scripts/services.sh stop' EXIT
-export MONO_IOMAP=all
+trap 'bash $top/scripts/services.sh stop' EXIT
+export MONO_IOMAP=all LANG=pl_PL.UTF-8
 x=; [ -n "$DISPLAY" ] || x="xvfb-run -a"
 case "$1" in
   InstalKlient) echo "Folder instalacji: $bin"; $x mono 002_InstalatorReg/bin/Debug/net48/InstalKlient.exe ;;
@@ -19,6 +19,6 @@ case "$1" in
       foreach (var kv in new[] { new[] {\"MS\", \"127.0.0.1\"}, new[] {\"MP\", \"2525\"} })
         r.GetType().GetMethod(\"SaveRejestrValue\").Invoke(r, new object[] { kv[0], c.GetType().GetMethod(\"DecryptString\").Invoke(c, new object[] { kv[1] }) });"
     cd $bin && $x mono CompleteItemOut.exe ;;
-  OceanGenRap) shift; cd $bin/PrintModule && $x mono OceanGenRap.exe "$@" ;;
+  OceanGenRap) shift; cd $bin && $x mono PrintModule/OceanGenRap.exe "$@" ;;
   *) echo "użycie: start.sh InstalKlient | CompleteItemOut | OceanGenRap <argumenty>"; exit 1 ;;
 esac

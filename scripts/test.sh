@@ -5,5 +5,5 @@ top=$(cd "$(dirname "$0")/.." && pwd)
 cd $top
 dotnet build -v q -nologo CompleteItemOut.sln
 bash scripts/services.sh
-trap 'bash scripts/services.sh stop' EXIT
+trap 'bash $top/scripts/services.sh stop' EXIT
 LANG=pl_PL.UTF-8 DOTNET_CLI_UI_LANGUAGE=en MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test --no-build -nologo CompleteItemOut.sln
