@@ -6,7 +6,7 @@ cd $top
 dotnet build -v q -nologo CompleteItemOut.sln
 bash scripts/services.sh
 trap 'bash $top/scripts/services.sh stop' EXIT
-# test zawieszony (okno modalne pod Xvfb) przerywa przebieg po 120 s i podaje swoją nazwę; przebieg nieudany powtarzany raz
+# test zawieszony (okno modalne pod Xvfb) przerywa przebieg po 120 s i podaje swoją nazwę; przebieg nieudany powtarzany raz na nowo zbudowanej bazie
 testy() { LANG=pl_PL.UTF-8 DOTNET_CLI_UI_LANGUAGE=en MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test --no-build -nologo \
   --blame-hang --blame-hang-timeout 120s --blame-hang-dump-type none CompleteItemOut.sln; }
-testy || { echo "test.sh: powtórzenie przebiegu testów"; testy; }
+testy || { echo "test.sh: powtórzenie przebiegu testów na nowo zbudowanej bazie"; bash scripts/services.sh; testy; }
