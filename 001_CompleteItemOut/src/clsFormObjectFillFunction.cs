@@ -358,8 +358,13 @@ namespace CompleteItemOut
         /// a column must come first, because row cells are read with an offset of one.
         /// </summary>
         public void FillDataGridView(DataGridView DataGridView, string strSQL)
+        {
+            FillDataGridView(DataGridView, new SqlCommand(strSQL));
+        }
+
+        // Polecenie z wartościami jako SqlParameter; wykonywane na połączeniu programu
+        public void FillDataGridView(DataGridView DataGridView, SqlCommand cmd)
         {               
-            SqlCommand cmd;
             SqlDataAdapter da;
             DataTable dt = new DataTable();
             bool blnfirstcolumkey = false;
@@ -367,7 +372,7 @@ namespace CompleteItemOut
 
             try
             {
-                cmd = new SqlCommand(strSQL, oConect.Connection);
+                cmd.Connection = oConect.Connection;
                 da = new SqlDataAdapter(cmd);
                 da.Fill(dt);
 

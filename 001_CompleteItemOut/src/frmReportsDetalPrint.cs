@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace CompleteItemOut
@@ -47,8 +49,10 @@ namespace CompleteItemOut
             grdPrintStatus.Columns.Clear();
             grdPrintStatus.SelectionMode = DataGridViewSelectionMode.RowHeaderSelect;
 
-            string strSQL = "exec jop_cpl_grd_print_status " + mintCplEntry.ToString();
-            cFormFunc.FillDataGridView(grdPrintStatus, strSQL);
+            SqlCommand cSQLCmd = new SqlCommand("jop_cpl_grd_print_status");
+            cSQLCmd.CommandType = CommandType.StoredProcedure;
+            cSQLCmd.Parameters.Add("@CplEntry", SqlDbType.Int).Value = mintCplEntry;
+            cFormFunc.FillDataGridView(grdPrintStatus, cSQLCmd);
 
             grdPrintStatus.RrowHeight = mintRowsHeight;
             grdPrintStatus.FontSize = mintFontSize;
