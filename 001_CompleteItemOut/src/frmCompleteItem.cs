@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
@@ -144,8 +146,10 @@ namespace CompleteItemOut
             SetFocusScanBarCode();
         }
 
+        // Aktywacja formy przed wyborem pola skanu: pod Mono po oknie modalnym lub menu klawisze nie trafiają do nieaktywnej formy MDI
         public void SetFocusScanBarCode()
         {
+            this.Activate();
             txtScanBarCode.Select();
         }
 
@@ -284,9 +288,12 @@ namespace CompleteItemOut
             {
                 return;
             }
-            string strSQL = "exec jop_cpl_grd_doc_lin " + mintCplEntry.ToString() + "," + clsPublicVariables.gintUserSign.ToString() +
-                            "," + cSQL.TString(clsPublicVariables.gstrHostName);
-            cFormFunc.FillDataGridView(grdCompleteLine, strSQL);
+            SqlCommand cSQLCmd = new SqlCommand("jop_cpl_grd_doc_lin");
+            cSQLCmd.CommandType = CommandType.StoredProcedure;
+            cSQLCmd.Parameters.Add("@CplEntry", SqlDbType.Int).Value = mintCplEntry;
+            cSQLCmd.Parameters.Add("@UserSign", SqlDbType.Int).Value = clsPublicVariables.gintUserSign;
+            cSQLCmd.Parameters.Add("@HostName", SqlDbType.NVarChar, 50).Value = clsPublicVariables.gstrHostName;
+            cFormFunc.FillDataGridView(grdCompleteLine, cSQLCmd);
 
             grdCompleteLine.FillWithEmptyRows = mblnFillWithEmptyRows;
             grdCompleteLine.RrowHeight = mintRowsHeight;
@@ -513,6 +520,7 @@ namespace CompleteItemOut
                 ofrmQuantityAll.StartParamPasswordChar(false);
                 ofrmQuantityAll.SetParamFatherForm(this.Name, this, null);
                 ofrmQuantityAll.ShowDialog();
+                SetFocusScanBarCode();
                 if (Quantity <= 0)
                 {
                     ShowMessage("Brak ilości - skanowanie anulowane", false, 2);
@@ -814,6 +822,7 @@ namespace CompleteItemOut
                 ofrmEnd.SetMessageForm("Zakończyć kompletację dokumentu " + lblDocNum.Text + " ?", Color.DarkBlue);
             }
             ofrmEnd.ShowDialog();
+            SetFocusScanBarCode();
             if (mstrStatusFromFormMessage != "ENTER")
             {
                 ShowMessage("Zakończenie kompletacji anulowane", false, 2);
@@ -853,6 +862,7 @@ namespace CompleteItemOut
             frmQuestion ofrmQuestion = new frmQuestion();
             ofrmQuestion.SetMessageShowParam("Czy anulować zeskanowane ilości dokumentu " + lblDocNum.Text + " ?", Color.Red, this.Name);
             ofrmQuestion.ShowDialog();
+            SetFocusScanBarCode();
             if (mstrStatusFromFormMessage == "ENTER")
             {
                 MoveCplScan(mintCplEntry, 0);

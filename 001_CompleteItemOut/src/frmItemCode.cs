@@ -47,8 +47,10 @@ namespace CompleteItemOut
             oMenuStrip = oMenuStripForm;
         }
 
+        // Aktywacja formy przed wyborem pola skanu: pod Mono po oknie modalnym lub menu klawisze nie trafiają do nieaktywnej formy MDI
         public void SetFocusScanBarCode()
         {
+            this.Activate();
             txtScanBarCode.Select();
         }
 
