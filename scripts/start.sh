@@ -8,7 +8,7 @@ bin=$top/001_CompleteItemOut/bin/Debug/net48
 mkdir -p $bin/PrintModule && cp -r 003_OceanGenRap/bin/Debug/net48/* $bin/PrintModule/
 bash scripts/services.sh demo
 trap 'bash $top/scripts/services.sh stop' EXIT
-export MONO_IOMAP=all LANG=pl_PL.UTF-8
+export MONO_IOMAP=all LANG=pl_PL.UTF-8 FONTCONFIG_FILE=$top/scripts/fonts.conf
 x=; [ -n "$DISPLAY" ] || x="xvfb-run -a"
 case "$1" in
   InstalKlient) echo "Folder instalacji: $bin"; $x mono 002_InstalatorReg/bin/Debug/net48/InstalKlient.exe ;;
