@@ -1,6 +1,9 @@
 #!/usr/bin/env bash
 # Start programu ze stand-inami: start.sh InstalKlient | CompleteItemOut | OceanGenRap [argumenty OceanGenRap]
 set -e
+# jeden przebieg naraz (blokada /tmp/cpl.lock): stand-iny mają stałe porty i folder /tmp/cpl, więc services.sh drugiego przebiegu
+# (test.sh, start.sh) zatrzymałby bazę i stand-in pod pierwszym i zamknął połączenie programu; drugi czeka na koniec pierwszego
+[ -n "$CPL_LOCK" ] || exec env CPL_LOCK=1 flock -o /tmp/cpl.lock bash "$0" "$@"
 top=$(cd "$(dirname "$0")/.." && pwd)
 cd $top
 dotnet build -v q -nologo CompleteItemOut.sln
