@@ -1244,6 +1244,7 @@ namespace CompleteItemOut
                     strDocZk = Convert.ToString(rd["DocZk"]);
                     strDocMm = Convert.ToString(rd["DocMm"]);
                     strExistsDifUser = Convert.ToString(rd["ExistsDifUser"]);
+                    bRetValue = true;
                 }
                 rd.Close();
             }
