@@ -74,8 +74,9 @@ namespace CompleteItemOut
                 g.DrawRectangle(borderPen, r);
             }
 
-            // Cloned after the outer border so both images share it. Both then get the same fills
-            // and lines below.
+            // Cloned after the outer border so both images share it. Both then get the same lines
+            // below; columns with the grid's own color get the plain fill in the first image and
+            // the alternating fill in the second.
             Bitmap newRowImageDark = (Bitmap)newRowImage.Clone();
             Graphics g2 = Graphics.FromImage(newRowImageDark);
 
@@ -107,10 +108,8 @@ namespace CompleteItemOut
                 if (this.Columns[i].DefaultCellStyle.BackColor == Color.Empty ||
                     this.Columns[i].DefaultCellStyle.BackColor == this.DefaultCellStyle.BackColor)
                 {
-                    Brush cellBackBrush = new SolidBrush(this.Columns[i].DefaultCellStyle.BackColor);
-                    g.FillRectangle(cellBackBrush, x, 0, colWidth, rowHeight);
-                    g2.FillRectangle(cellBackBrush, x, 0, colWidth, rowHeight);
-                    cellBackBrush.Dispose();
+                    g.FillRectangle(defaultCellBackBrush, x, 0, colWidth, rowHeight);
+                    g2.FillRectangle(alternatingCellBackBrush, x, 0, colWidth, rowHeight);
                 }
                 else
                 {
