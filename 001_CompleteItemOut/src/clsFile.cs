@@ -184,7 +184,7 @@ namespace CompleteItemOut
                 if (oFileSystemWrite.FileExists(strFileName))
                 {
                     DirectoryInfo objCurrentDirectory = new DirectoryInfo(strFileName);
-                    FileStream objFileStream = new FileStream(strFileName, FileMode.Open);
+                    FileStream objFileStream = new FileStream(strFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     byte[] byteBytes = new byte[objFileStream.Length];
                     objFileStream.Read(byteBytes, 0, (int)objFileStream.Length);
                     strListFileContent = Convert.ToBase64String(byteBytes);
@@ -233,7 +233,7 @@ namespace CompleteItemOut
                 if (!(oFileSystemWrite.FolderExists(strPatchFolder)))
                 {
                     oFileSystemWrite.CreateFolder(strPatchFolder);
-                    blnRet = false;
+                    blnRet = true;
                 }
 
             }
@@ -283,6 +283,7 @@ namespace CompleteItemOut
             catch (Exception ep)
             {
                 cErr.SaveErrLog(ep.Message + ":clsFile");
+                blnRet = false;
             }
 
             return blnRet;
@@ -314,7 +315,7 @@ namespace CompleteItemOut
                     strFileNameData[1] = objCurrentFile.CreationTime.ToString();
                     strFileNameData[2] = objCurrentFile.Length.ToString();
 
-                    FileStream objFileStream = new FileStream(objCurrentFile.FullName.ToString(), FileMode.Open);
+                    FileStream objFileStream = new FileStream(objCurrentFile.FullName.ToString(), FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     byte[] byteBytes = new byte[objFileStream.Length];
                     objFileStream.Read(byteBytes, 0, (int)objFileStream.Length);
                     strFileNameData[3] = Convert.ToBase64String(byteBytes);
