@@ -375,7 +375,7 @@ namespace CompleteItemOut
                     {
                         strRetVal = strTempResult;
                     }
-                    if (strTempResultSmall.Length == 3)
+                    if (strTempResultSmall.Length == 3 || strTempResultSmall.Length == 4)
                     {
                         strRetVal = strTempResult;
                     }
@@ -464,7 +464,7 @@ namespace CompleteItemOut
                     {
                         strRetVal = strTempResult + "0";
                     }
-                    if (strTempResultSmall.Length == 1)
+                    if (strTempResultSmall.Length >= 1)
                     {
                         strRetVal = strTempResult;
                     }
@@ -563,6 +563,7 @@ namespace CompleteItemOut
                 if (strFullPathFile.LastIndexOf(@"\") > 0)
                 {
                     strTempFileName = strFullPathFile.Substring(strFullPathFile.LastIndexOf(@"\") + 1, strFullPathFile.Length - (strFullPathFile.LastIndexOf(@"\") + 1));
+                    strOnlyPathFile = strFullPathFile.Substring(0, strFullPathFile.LastIndexOf(@"\"));
                     //
                     if (strTempFileName.LastIndexOf(".") > 0)
                     {
@@ -570,10 +571,9 @@ namespace CompleteItemOut
                         //
                         if(strTempFileName.Length > 4)
                         {
-                            // This takes from the second character to just before the last dot,
-                            // e.g. "abcde.txt" gives "bcd", so the first and the last character
-                            // before the dot are dropped.
-                            strRetVal = strTempFileName.Substring(1, strTempFileName.Length - (strTempFileName.Length - (strTempFileName.LastIndexOf(".") - 1)));
+                            // This takes from the first character to just before the last dot,
+                            // e.g. "abcde.txt" gives "abcde".
+                            strRetVal = strTempFileName.Substring(0, strTempFileName.LastIndexOf("."));
                         }
                     }
                 }
