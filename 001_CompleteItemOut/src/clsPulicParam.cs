@@ -206,6 +206,20 @@ namespace CompleteItemOut
                     {
                         strDataBaseName = cCrypt.EcryptString(sParamLine[1], ref strEncrypParam);
                     }
+                    //////////////////// SAP
+                    if (sParamLine[0] == "UserSAP")
+                    {
+                        strUserSAP = cCrypt.EcryptString(sParamLine[1], ref strEncrypParam);
+                    }
+                    if (sParamLine[0] == "PassSAP")
+                    {
+                        strPassSAP = cCrypt.EcryptString(sParamLine[1], ref strEncrypParam);
+                    }
+                    if (sParamLine[0] == "IntrVal")
+                    {
+                        strIntrVal = cCrypt.EcryptString(sParamLine[1], ref strEncrypParam);
+                    }
+                    //////////////////// SAP
                 }
             }
             catch (Exception e)
