@@ -584,7 +584,7 @@ namespace CompleteItemOut
             int intRow = e.RowIndex;
             int intColum = e.ColumnIndex;
 
-            if (intColum >= 0)
+            if (intColum >= 0 && intRow >= 0)
             {
                 strHeader = grdCompleteLineAbsent.Columns[intColum].HeaderText;
                 strType = grdCompleteLineAbsent.Columns[intColum].CellType.Name;

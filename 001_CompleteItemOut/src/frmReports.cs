@@ -308,12 +308,11 @@ namespace CompleteItemOut
       int intRowIndex = e.RowIndex;
       int intColumnIndex = e.ColumnIndex;
 
-      if (intColumnIndex >= 0)
+      if (intColumnIndex >= 0 && intRowIndex >= 0)
       {
         strColumn = grdRapDocNag.Columns[intColumnIndex].HeaderText;
         strCellType = grdRapDocNag.Columns[intColumnIndex].CellType.Name;
-        // The key is read from column 1 for any column click, including clicks on header rows
-        // where intRowIndex is -1.
+        // The key is read from column 1 for any cell click; a header click (row -1) is skipped.
         intCardId = Convert.ToInt32(cFormFunc.GetKeyGridLine(grdRapDocNag, intRowIndex, 1));
       }
 
