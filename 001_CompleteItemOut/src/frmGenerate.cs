@@ -307,6 +307,7 @@ namespace CompleteItemOut
                     lblUserName.Text = strUserName + " - " + strUserShortName;
 
                     picShowBarCode.Image = null;
+                    picShowBarCode.Tag = null;
                     picShowBarCode.SizeMode = PictureBoxSizeMode.Normal;
 
                     strFilePatchSave = clsPublicVariables.gstrAppPatchFileLocal + @"\BarCodeGen";
@@ -338,6 +339,8 @@ namespace CompleteItemOut
             string strPrintFileNamePath = "";
             string strPrintFileExt = "";
             
+            if (picShowBarCode.Tag == null)
+                return;
             strPrintFileName = cSQL.GetFileNameFromFullPath(picShowBarCode.Tag.ToString(), ref strPrintFileNamePath, ref strPrintFileExt);
             PrintBarCodeImage(picShowBarCode.Tag.ToString(), strPrintFileName);
         }

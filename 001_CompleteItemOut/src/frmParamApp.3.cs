@@ -252,6 +252,7 @@ namespace CompleteItemOut
                                 strBarCodeUserData = cSQL.Right(DateTime.Now.Year.ToString(), 2) + "1" + cSQL.Right("0" + intUserSign.ToString(), 2) + strUserLogin + "10";
                                 //Czysczenie PictureBox z barcode
                                 picShowBarCode.Image = null;
+                                picShowBarCode.Tag = null;
                                 picShowBarCode.SizeMode = PictureBoxSizeMode.Normal;
                                 //Ściezka zapisu wygenerowanego barcode 
                                 strFPatchSave = clsPublicVariables.gstrAppPatchFileLocal + @"\BarCodeGen";
@@ -495,8 +496,10 @@ namespace CompleteItemOut
             string strFilePath = "";
             string strFileName = "";
 
-            // Tag must be set by a successful barcode generation, otherwise Tag is null here. The
-            // print button is shown only after generation.
+            // Tag is set only by a successful barcode generation; the print button is shown after
+            // generation even when saving the bitmap failed.
+            if (picShowBarCode.Tag == null)
+                return;
             strUserNameSource = cSQL.GetFileNameFromFullPath(picShowBarCode.Tag.ToString(), ref strFilePath, ref strFileName);
             PrintBarCodeImage(picShowBarCode.Tag.ToString(), strUserNameSource);
         }
