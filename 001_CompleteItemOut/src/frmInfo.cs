@@ -440,9 +440,8 @@ namespace CompleteItemOut
                
             cSendMail.SMPTPort = mintMailSmtpPort;
             cSendMail.SMPTServer = mstrMailSmtp;
-            // Both the password and the user name are lower-cased before being handed to the mail
-            // class.
-            cSendMail.SMTPPass = mstrMailPassword.ToLower();
+            // The user name is lower-cased before being handed to the mail class.
+            cSendMail.SMTPPass = mstrMailPassword;
             cSendMail.SMTPUser = mstrMailUser.ToLower();
 
             int intSendMailError = 0;

@@ -1715,7 +1715,7 @@ namespace CompleteItemOut
                 if (strMU != "" && strMS != "" && strMP != "" && strMPS != "" && strMF != "" && strMT != "" && (strA1 != "" || strA2 != "" || strA3 != ""))
                 {
                     // Nothing is sent unless a test connection to the SMTP server succeeds first.
-                    if (cSendMail.TestConnectToSmtp(strMU.ToLower(), strMS, Convert.ToInt32(strMP), strMPS.ToLower(), strMF))
+                    if (cSendMail.TestConnectToSmtp(strMU.ToLower(), strMS, Convert.ToInt32(strMP), strMPS, strMF))
                     {
                         cSendMail.EmailFrom = strMF;
                         if (strA1 != "")
@@ -1737,7 +1737,7 @@ namespace CompleteItemOut
                         cSendMail.EmailMessageType = clsSendMail.MessageType.Text;
                         cSendMail.SMPTPort = Convert.ToInt32(strMP);
                         cSendMail.SMPTServer = strMS;
-                        cSendMail.SMTPPass = strMPS.ToLower();
+                        cSendMail.SMTPPass = strMPS;
                         cSendMail.SMTPUser = strMU.ToLower();
                         int intError = 0;
                         string strError = "";
