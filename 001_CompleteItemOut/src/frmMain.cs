@@ -1816,7 +1816,6 @@ namespace CompleteItemOut
                     if (lngLastSecond > lngSecond)
                     { lngLastSecond = lngSecond; intProcesID = p.Id; }
                 }
-                lngLastSecond = lngSecond;
             }
 
             return intProcesID;
