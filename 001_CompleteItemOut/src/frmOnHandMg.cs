@@ -29,6 +29,7 @@ namespace CompleteItemOut
         private bool mblnFillWithEmptyRows = false;
         private string mstrCellBorderStyle = "Raised";
         private bool mblnAdjustFreeSpaceGrid = true;
+        private string mstrGrdColWidth = "";
         #endregion
 
         public static string mstrMenuName;
@@ -170,6 +171,7 @@ namespace CompleteItemOut
             string strSQL = "exec jop_cpl_grd_mg_onhand " + intGroup.ToString() + "," + cSQL.TString(strOnlyOnHand) + "," + intCategory.ToString() + "," + intParam.ToString() + "," + cSQL.TString(strViewManyBarCode) + ","
                                                       + cSQL.TString(strViewManyBarCodePack) + "," + cSQL.TString(strViewEmptyBarCode) + "," + cSQL.TString(strViewEmptyBarCodePack) + "," + intWarehouse.ToString();
             cFormFunc.FillDataGridView(grdOnHandMg, strSQL);
+            SetCilumnWidth(mstrGrdColWidth);
 
             grdOnHandMg.RrowHeight = mintRowsHeight;
             grdOnHandMg.FontSize = mintFontSize;
@@ -424,10 +426,11 @@ namespace CompleteItemOut
                     if (gridParam.Length > 8)
                     {
                         strGrdColWidth = gridParam[8];
+                        mstrGrdColWidth = strGrdColWidth;
                         if (strGrdColWidth.Length > 0)
                         {
-                            // Widths apply at once to the existing columns. The other sizes take
-                            // effect on the next FillOnHandMg.
+                            // Widths apply at once to the existing columns and again after each
+                            // fill. The other sizes take effect on the next FillOnHandMg.
                             SetCilumnWidth(strGrdColWidth);
                         }
                     }
