@@ -574,11 +574,10 @@ namespace CompleteItemOut
             // pass is reported as one combined error.
             for (i = 0; i < chkListUserRights.Items.Count; i++)
             {
-                // The right's id is read from the first two characters of the item text, with any
-                // ":" removed, so items must start like "7:" or "12". A one-digit id gives "7:" ->
-                // "7"; an id of three digits or more would be cut to its first two, and text with
-                // no leading number makes Convert.ToInt32 throw.
-                intUserRightClear = Convert.ToInt32(cSQL.Left(chkListUserRights.Items[i].ToString(), 2).Replace(":", "").Trim());
+                // The right's id is read from the first three characters of the item text, with any
+                // ":" removed, so items must start like "7 :", "12 " or "123". Text with no leading
+                // number makes Convert.ToInt32 throw.
+                intUserRightClear = Convert.ToInt32(cSQL.Left(chkListUserRights.Items[i].ToString(), 3).Replace(":", "").Trim());
                 if (cParamApp.SaveParamRights(intUserRightClear, strBlock) == false)
                 {
                     blnIsOk = false;
@@ -592,7 +591,7 @@ namespace CompleteItemOut
                 strBlock = "Y";
                 Object item = new Object();
                 item = chkListUserRights.CheckedItems[i];
-                intUserRightClear = Convert.ToInt32(cSQL.Left(item.ToString(), 2).Replace(":", "").Trim());
+                intUserRightClear = Convert.ToInt32(cSQL.Left(item.ToString(), 3).Replace(":", "").Trim());
                 if (cParamApp.SaveParamRights(intUserRightClear, strBlock) == false)
                 {
                     blnIsOk = false;

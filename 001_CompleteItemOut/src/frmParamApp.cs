@@ -422,10 +422,10 @@ namespace CompleteItemOut
 
             for ( k = 0; k < chkListUserRights.Items.Count; k++)
             {
-                // Each key has the form "UserSign : UserName", so the first two characters hold
+                // Each key has the form "UserSign : UserName", so the first three characters hold
                 // the code. Colons and spaces are stripped before parsing, e.g. "7 : ABC" gives "7
-                // " and then 7, while "12 : ABC" gives 12.
-                int kod = Convert.ToInt32(cSQL.Left(chkListUserRights.Items[k].ToString(),2).Replace(":", "").Trim());
+                // :" and then 7, while "12 : ABC" gives 12 and "123 : ABC" gives 123.
+                int kod = Convert.ToInt32(cSQL.Left(chkListUserRights.Items[k].ToString(),3).Replace(":", "").Trim());
                 
                 // An item is checked when its code appears in the global rights-change list. The
                 // break stops the search at the first match.
