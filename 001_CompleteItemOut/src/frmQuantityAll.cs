@@ -668,10 +668,9 @@ namespace CompleteItemOut
                             switch (mstrFatherFormName)
                             {
                                 case "frmCompleteItem":
-                                    // For a Number the complete-item form gets an integer, so text
-                                    // holding a comma fails in ToInt32. The absent form parses it
-                                    // as a double.
-                                    mFormCompleteItem.Quantity = System.Convert.ToInt32(txtQuantityShow.Text);
+                                    // For a Number both forms parse the text as a double and round
+                                    // it to mintCountPozSep places.
+                                    mFormCompleteItem.Quantity = Math.Round(System.Convert.ToDouble(txtQuantityShow.Text), mintCountPozSep);
                                     break;
                                 case "frmAbsentForm":
                                     mAbsentForm.Quantity = Math.Round(System.Convert.ToDouble(txtQuantityShow.Text), mintCountPozSep);
@@ -685,7 +684,7 @@ namespace CompleteItemOut
                                 case "frmCompleteItem":
                                     // The pack size is truncated to an integer before multiplying,
                                     // for example 2 × (int)12.5 = 24.
-                                    mFormCompleteItem.Quantity = System.Convert.ToInt32(txtQuantityShow.Text) * (int)mdblPackQuantity;
+                                    mFormCompleteItem.Quantity = Math.Round(System.Convert.ToDouble(txtQuantityShow.Text) * (int)mdblPackQuantity, mintCountPozSep);
                                     break;
                                 case "frmAbsentForm":
                                     mAbsentForm.Quantity = Math.Round(System.Convert.ToDouble(txtQuantityShow.Text) * (int)mdblPackQuantity, mintCountPozSep);
@@ -764,12 +763,12 @@ namespace CompleteItemOut
                     int intValue;
 
                     // Time stamp counted within the current minute, from 0 to 59999, for example
-                    // 12.345 s gives 12345. It starts over each minute, so a difference taken
-                    // across a minute boundary comes out negative.
+                    // 12.345 s gives 12345. It starts over each minute, so the difference is taken
+                    // modulo a minute.
                     intValue = System.DateTime.Now.Second * 1000 + System.DateTime.Now.Millisecond;
                     // A gap shorter than the threshold means this character belongs to a scan, so
                     // it must not be typed in.
-                    if ((intValue - mintTimeMilSec) < clsPublicVariables.gintTimeWaitNextCharScanMilSec)
+                    if ((intValue - mintTimeMilSec + 60000) % 60000 < clsPublicVariables.gintTimeWaitNextCharScanMilSec)
                     {
                         mintTimeMilSec = System.DateTime.Now.Second * 1000 + System.DateTime.Now.Millisecond;
                         string strTemp = txtQuantityShow.Text;
