@@ -373,7 +373,7 @@ namespace CompleteItemOut
 
             // A double-click on the row header reports column -1 and is ignored. That row stays
             // open.
-            if (intColumn >= 0)
+            if (intColumn >= 0 && intRow >= 0)
             {
                 strColName = grdShowDoc.Columns[intColumn].HeaderText;
                 strColType = grdShowDoc.Columns[intColumn].CellType.Name;
@@ -485,11 +485,17 @@ namespace CompleteItemOut
         {
             if (!blnFormLoad)
             {
-                // Refilling the combos changes their selections. The flag keeps the other handlers
-                // from each reloading the grid during that work. The customer combo's
-                // SelectedValueChanged handler still refreshes the grid.
+                // Refilling the combos changes their selections, so the customer choice is put
+                // back afterwards. The flag keeps the other handlers from each reloading the grid
+                // during that work. The customer combo's SelectedValueChanged handler still
+                // refreshes the grid.
+                object oCardCode = dtcCardCode.SelectedValue;
                 blnFormLoad = true;
                 FillComboBox();
+                if (oCardCode != null)
+                {
+                    dtcCardCode.SelectedValue = oCardCode;
+                }
                 blnFormLoad = false;
             }
         }
