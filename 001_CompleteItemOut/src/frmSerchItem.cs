@@ -73,17 +73,15 @@ namespace CompleteItemOut
             String strKeySerch = "";
             strKeySerch = txtKeySerch.Text.Trim();
             int intActiveColumn = -1;
-            if ((grdShowItem.SortedColumn != null) || (mintColSort > 0))
+            if ((grdShowItem.SortedColumn != null) || (mintColSort >= 0))
             {
                 if (grdShowItem.SortedColumn != null)
                 {
                     intActiveColumn = grdShowItem.SortedColumn.Index;
                 }
-                if (mintColSort > 0)
+                if (mintColSort >= 0)
                 {
-                    // mintColSort wins over the grid's own sorted column whenever it is above
-                    // zero, so column 0 is used only when it is the grid-sorted column and
-                    // mintColSort is 0.
+                    // mintColSort wins over the grid's own sorted column, including column 0.
                     intActiveColumn = mintColSort;
                 }
             }
