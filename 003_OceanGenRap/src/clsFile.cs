@@ -289,7 +289,7 @@ namespace OceanGenRap
                     // Nothing further uses this object.
                     DirectoryInfo folderInfo_ = new DirectoryInfo(strFileName);
                     //otwieram plik i odczytuje go do pamięci zamieniam na znakowy i przesyłam 
-                    FileStream fs = new FileStream(strFileName, FileMode.Open);
+                    FileStream fs = new FileStream(strFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     byte[] PlikTablica = new byte[fs.Length];
                     fs.Read(PlikTablica, 0, (int)fs.Length);
                     strResult = Convert.ToBase64String(PlikTablica);//base64
@@ -393,7 +393,7 @@ namespace OceanGenRap
                     // Every matched file is read fully into memory, including those that "dif"
                     // drops afterwards, and one unreadable file stops the loop with the list
                     // partly filled.
-                    fs = new FileStream(fi1.FullName.ToString(), FileMode.Open);
+                    fs = new FileStream(fi1.FullName.ToString(), FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     PlikTablica = new byte[fs.Length];
                     // A single Read call is relied on to fill the buffer, and the cast to int
                     // limits it to files below 2 GB.
