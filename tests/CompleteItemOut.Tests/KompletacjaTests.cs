@@ -114,16 +114,19 @@ namespace CompleteItemOut.Tests
                 Assert.Equal("6", Wydano(f, 2));
                 Assert.Equal(Stopka(9, 2.5, 1), Tekst(f, "lblFoot"));
 
-                // pozycja bez kodu: frmAbsentForm, ilosc 2,5
+                // pozycja bez kodu: frmAbsentForm, ilosc 2,5 (wczesniej klikniecie naglowka kolumny, wiersz -1)
+                Exception bladNaglowka = null;
                 ObsluzDialogi(() => Menu(f, "mnuAbsentCode"), o =>
                 {
                     if (Ilosc(o, "2,5")) return true;
                     if (!(o is frmAbsentForm)) return false;
                     DataGridView grd = Pole<DataGridView>(o, "grdCompleteLineAbsent");
+                    bladNaglowka = Record.Exception(() => Wywolaj(o, "grdCompleteLineAbsent_CellClick", grd, new DataGridViewCellEventArgs(3, -1)));
                     Wywolaj(o, "grdCompleteLineAbsent_CellClick", grd, new DataGridViewCellEventArgs(3, 0));
                     Pole<Button>(o, "btnAkceptAbsent").PerformClick();
                     return true;
                 });
+                Assert.Null(bladNaglowka);
                 Assert.Equal("2,5", Wydano(f, 3));
                 Assert.Equal(Stopka(11.5, 0, 0), Tekst(f, "lblFoot"));
                 Assert.Equal("Dokument skompletowany", Tekst(f, "lblMessage"));
@@ -134,12 +137,14 @@ namespace CompleteItemOut.Tests
                     ObsluzDialogi(() => Menu(f, "mnuSerchDoc"), o =>
                     {
                         DataGridView grd = Pole<DataGridView>(o, "grdShowDoc");
+                        bladNaglowka = bladNaglowka ?? Record.Exception(() => Wywolaj(o, "grdShowDoc_CellDoubleClick", grd, new DataGridViewCellEventArgs(2, -1)));
                         DataGridViewRow oWiersz = grd.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[grd.ColumnCount - 2].Value) == intCpl.ToString());
                         if (oWiersz == null) return false;
                         oWiersz.Selected = true;
                         Pole<Button>(o, "btnAkceptDoc").PerformClick();
                         return true;
                     });
+                    Assert.Null(bladNaglowka);
                     Assert.Equal(intCpl, Pole<int>(f, "mintCplEntry"));
                     Assert.StartsWith(intCpl == 9002 ? "ZK 902/TEST" : "FS 901/TEST", Tekst(f, "lblDocNum"));
                 }
@@ -222,6 +227,13 @@ namespace CompleteItemOut.Tests
                 Assert.Equal("Przekroczona ilość - Woda testowa : 12 z 6", Tekst(f, "lblMessage"));
                 Assert.Equal(Stopka(12, -0.5, 3), Tekst(f, "lblFoot"));
                 Assert.Equal("P:12", Sql("select string_agg(SimpleOrPack || ':' || Quantity, '|') from jop_cpl_scan_code_tmp where CplEntry = 9001"));
+
+                // dokument z separatorem: liczba opakowan z przecinkiem (klawisz separatora), 0,5 x 6 szt.
+                Sql("update jop_cpl_complate_nag set DocSeparator = 'Y' where CplEntry = 9001");
+                Exception blad = null;
+                ObsluzDialogi(() => Skan(f, KOD_OPK), o => { blad = Record.Exception(() => Ilosc(o, "0,5")); return blad == null; });
+                Assert.Null(blad);
+                Assert.Equal("15", Wydano(f, 2));
             }
             finally { Zamknij(ofrmMain); Dokumenty(true); }
         }

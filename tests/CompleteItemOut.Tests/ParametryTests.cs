@@ -193,6 +193,7 @@ namespace CompleteItemOut.Tests
             string[] strKlucze = { "ModPrint", "KillProces", "StartCplPackOne", "StartCplPackNum", "PrintersDefault", "PrintersName", "CopyCount" };
             string[] strRejestr = strKlucze.Select(k => cAppIni.GetRejestrValue(k)).ToArray();
             Sql("create temp table t_dzwiek as select * from zenvitix_cpl_param_sound");
+            Sql("insert into jop_cpl_user (UserSign, UserLog, UserName) values (123, 'trzycyfrowy', 'Trzycyfrowy')");
             try
             {
                 Zaloguj(ofrmMain, "1111");
@@ -214,6 +215,9 @@ namespace CompleteItemOut.Tests
                     Assert.Equal("2 : Magazynier", chkListUserRights.Items[0]);
                     Assert.DoesNotContain("1 : Manager", chkListUserRights.Items.Cast<string>());
                     chkListUserRights.SetItemChecked(0, true);
+                    // kod trzycyfrowy: uprawnienie uzytkownika 123, nie 12
+                    Assert.Equal("123 : Trzycyfrowy", chkListUserRights.Items[2]);
+                    chkListUserRights.SetItemChecked(2, true);
                     Pole<Button>(f, "btnSaveRight").PerformClick();
 
                     // drukarki z CUPS: domyslna PDF
@@ -235,10 +239,12 @@ namespace CompleteItemOut.Tests
                 Assert.Equal("Warning.wav", Pole<string>(new clsPalyWave(), "mstrSoundNewCplNotUserActive"));
                 Wywolaj(ofrmMain, "SetRightsChangeCode");
                 Assert.Contains(2, clsPublicVariables.glstRightsChangeCode);
+                Assert.Contains(123, clsPublicVariables.glstRightsChangeCode);
                 Assert.Equal(new[] { "Y", "Y", "PDF", "3" }, new[] { "KillProces", "PrintersDefault", "PrintersName", "CopyCount" }.Select(k => cAppIni.GetRejestrValue(k)));
                 Parametry(ofrmMain, f =>
                 {
                     Assert.True(Pole<CheckedListBox>(f, "chkListUserRights").GetItemChecked(0));
+                    Assert.True(Pole<CheckedListBox>(f, "chkListUserRights").GetItemChecked(2));
                     Assert.True(Pole<CheckBox>(f, "chkKillProces").Checked);
                     Assert.Equal("Drukarka domyślna", Pole<ComboBox>(f, "cmbPrinters").Text);
                     Assert.Equal("3", Pole<ComboBox>(f, "cmbCopyCount").Text);
@@ -250,6 +256,7 @@ namespace CompleteItemOut.Tests
                 Sql("insert into zenvitix_cpl_param_sound select * from t_dzwiek");
                 Sql("drop table t_dzwiek");
                 Sql("update jop_cpl_user set RightsChangeCode = 'N' where UserSign = 2");
+                Sql("delete from jop_cpl_user where UserSign = 123");
                 for (int i = 0; i < strKlucze.Length; i++) cAppIni.SaveRejestrValue(strKlucze[i], strRejestr[i]);
                 Zamknij(ofrmMain);
             }

@@ -56,6 +56,11 @@ namespace CompleteItemOut.Tests
                 DataGridViewRow r = Siatka(f).Rows.Cast<DataGridViewRow>().First(w => w.Cells[0].Value.ToString() == "STM-3");
                 Assert.Equal("Zzstm cukier||Wszystkie|7,0||5970000000028|12,0|Kod paczki powielony, Brak kodu EAN",
                     string.Join("|", r.Cells.Cast<DataGridViewCell>().Skip(1).Select(c => c.Value)));
+                // stan z dwoma i czterema miejscami po przecinku
+                Sql("update erp_stock set OnHand = 7.25 where ItemCode = 'STM-3'");
+                Sql("update erp_stock set OnHand = 0.1234 where ItemCode = 'STM-2'");
+                Pole<Button>(f, "btnAkceptShow").PerformClick();
+                Assert.Equal("STM-3:7,25 STM-2:0,1234 STM-1:15,0", Wiersze(f));
             }
             finally { Zamknij(ofrmMain); Towary(true); }
         }
