@@ -197,7 +197,7 @@ namespace CompleteItemOut
             }
         }
 
-        private void pqr(object o, PrintPageEventArgs e) 
+        private void pd_PrintPage(object o, PrintPageEventArgs e) 
         {
             // The using block releases the bitmap file after each page. This way the same file can
             // be written again by a later refresh.
@@ -211,7 +211,7 @@ namespace CompleteItemOut
         private void PrintBarCodeImage(string strFilePath, string strFileName) 
         { 
             PrintDocument pd = new PrintDocument();
-            pd.PrintPage += new PrintPageEventHandler(this.pqr);
+            pd.PrintPage += new PrintPageEventHandler(this.pd_PrintPage);
             pd.DocumentName = strFileName;
             pd.Print();
         }
