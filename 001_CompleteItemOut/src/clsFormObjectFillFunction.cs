@@ -115,7 +115,7 @@ namespace CompleteItemOut
                     foreach (DataColumn oclumn in oTable.Columns)
                     {
 
-                        oColumn = (DataColumn)oclumn;
+                        oColumn = oclumn;
                         oListViewHeader = new ColumnHeader();
                         arrFormat = oColumn.Caption.Split(':');
                         if (arrFormat.Length > 0)
@@ -162,7 +162,7 @@ namespace CompleteItemOut
                     // same way as on the first fill.
                     foreach (DataColumn oclumn in oTable.Columns)
                     {
-                        oColumn = (DataColumn)oclumn;
+                        oColumn = oclumn;
                         arrFormat = oColumn.Caption.Split(':');
                         if (arrFormat.Length > 3)
                         {
@@ -296,7 +296,6 @@ namespace CompleteItemOut
         {
             SqlCommand cmd;
             SqlDataReader dr;
-            object itm = new object();
             string strtxt = "";
             try
             {
@@ -307,8 +306,7 @@ namespace CompleteItemOut
                     strtxt = dr["Key"].ToString();
                     if (strtxt.Length > 0)
                     {
-                        itm =  strtxt;
-                        oCheckList.Items.Add(itm);
+                        oCheckList.Items.Add(strtxt);
                     }
                     
                 }

@@ -589,8 +589,7 @@ namespace CompleteItemOut
                 // strBlock is set only inside this loop, so it stays "N" for the clearing pass
                 // above and is "Y" for every checked item here.
                 strBlock = "Y";
-                Object item = new Object();
-                item = chkListUserRights.CheckedItems[i];
+                Object item = chkListUserRights.CheckedItems[i];
                 intUserRightClear = Convert.ToInt32(cSQL.Left(item.ToString(), 3).Replace(":", "").Trim());
                 if (cParamApp.SaveParamRights(intUserRightClear, strBlock) == false)
                 {

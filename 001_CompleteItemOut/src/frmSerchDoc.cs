@@ -337,7 +337,7 @@ namespace CompleteItemOut
                     if (intCplEntry == mintCplEntry)
                     {
                         Image img = Image.FromFile((clsPublicVariables.gstrAppPatchBitmap + @"\ARROW_16.ico").Replace('\\', System.IO.Path.DirectorySeparatorChar));
-                        grdShowDoc.Rows[i].Cells[0].Value = (Image)img;
+                        grdShowDoc.Rows[i].Cells[0].Value = img;
                         break;
                     }
                 }
