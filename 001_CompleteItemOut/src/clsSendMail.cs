@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Text;
 using System.Net.Mail;
+using System.Net.Security;
 using System.Net.Sockets;
 using System.IO;
 using System.Globalization;
@@ -11,9 +12,10 @@ namespace CompleteItemOut
 {
     /// <summary>
     /// Sends one mail by speaking SMTP directly over a TcpClient. The steps are: greeting, EHLO,
-    /// AUTH LOGIN if offered, MAIL FROM, one RCPT TO per recipient, DATA, a multipart body, then
-    /// QUIT. Failures are reported through ErrorNum and ErrorDesc: -1 session step, -2 reply code
-    /// parse, -3 write, -4 no reply within 20 s, -5 read, -6 file read, -7 base64.
+    /// STARTTLS and EHLO again if offered, AUTH LOGIN if offered, MAIL FROM, one RCPT TO per
+    /// recipient, DATA, a multipart body, then QUIT. Failures are reported through ErrorNum and
+    /// ErrorDesc: -1 session step, -2 reply code parse, -3 write, -4 no reply within 20 s, -5 read,
+    /// -6 file read, -7 base64.
     /// </summary>
     class clsSendMail
     {
@@ -42,6 +44,8 @@ namespace CompleteItemOut
         /// aligned.
         /// </summary>
         List<ArrayList> lstAtachment = new List<ArrayList>();
+        // Połączenie szyfrowane po STARTTLS; WriteBuffer i ReadBuffer używają go zamiast NetworkStream
+        SslStream mstmTls = null;
 
         public enum MessageType
         {
@@ -303,6 +307,7 @@ namespace CompleteItemOut
             // errors from the TcpClient constructor are not caught here and go to the caller.
             Boolean _isSendTheMessage = true;
             string strStage = "";
+            this.mstmTls = null;
             using (TcpClient tcpclnt = new TcpClient(this.mstrSMPTServer, this.mintSMPTPort))
             {
                 using (NetworkStream networkstream = tcpclnt.GetStream())
@@ -337,6 +342,8 @@ namespace CompleteItemOut
                             strStage = "Brak odpowiedzi poru i wskazania obiorcy SMTP";
                             throw new SystemException();
                         }
+
+                        strResult = StartTls(networkstream, this.mstrSMPTServer, strResult, ref strStage);
 
                         // AUTH LOGIN - wysłanie nazwy użytkownia i hasła do serwera poczty
                         if (strResult.IndexOf("AUTH PLAIN LOGIN") >= 0 ||
@@ -656,9 +663,9 @@ namespace CompleteItemOut
             try
             {
                 // ASCII encoding replaces every non-ASCII character with '?'. IO errors set -3 and
-                // are rethrown as SmtpException.
+                // are rethrown as SmtpException. After STARTTLS the bytes go through mstmTls.
                 Byte[] bBuffer = Encoding.ASCII.GetBytes(sBuffer);
-                ns.Write(bBuffer, 0, bBuffer.Length);
+                ((Stream)this.mstmTls ?? ns).Write(bBuffer, 0, bBuffer.Length);
             }
             catch (IOException ex)
             {
@@ -673,7 +680,8 @@ namespace CompleteItemOut
         private String ReadBuffer(NetworkStream ns)
         {
             // Waits up to 20 s in 100 ms steps for the first byte. It then takes whatever is
-            // available at that moment, up to 1024 bytes, as one reply.
+            // available at that moment, up to 1024 bytes, as one reply; after STARTTLS, one read
+            // of mstmTls (one TLS record) is the reply.
             Byte[] bBuffer = new Byte[1024];
             int iReadByte = 0;
             int iBuffer;
@@ -697,7 +705,11 @@ namespace CompleteItemOut
                     throw new SmtpException("No response received from Smtp server.");
 
                 }
-                while (iReadByte < bBuffer.Length && ns.DataAvailable)
+                if (this.mstmTls != null)
+                {
+                    iReadByte = this.mstmTls.Read(bBuffer, 0, bBuffer.Length);
+                }
+                while (this.mstmTls == null && iReadByte < bBuffer.Length && ns.DataAvailable)
                 {
                     //read from the network stream
                     iBuffer = ns.ReadByte();
@@ -715,6 +727,29 @@ namespace CompleteItemOut
             }
             //return the buffer after converting to string
             return Encoding.ASCII.GetString(bBuffer);
+        }
+
+        /// <summary>
+        /// STARTTLS - szyfrowanie połączenia przed wysłaniem nazwy użytkownika i hasła, gdy serwer oferuje je
+        /// w odpowiedzi na EHLO (strResult). Zwraca odpowiedź na ponowne EHLO, już z połączenia szyfrowanego.
+        /// </summary>
+        private string StartTls(NetworkStream ns, string strSMPTServer, string strResult, ref string strStage)
+        {
+            if (strResult.IndexOf("STARTTLS") < 0)
+            {
+                return strResult;
+            }
+            WriteBuffer(ns, "STARTTLS\r\n");
+            if (GetSmtpResponse(ReadBuffer(ns)) != 220)
+            {
+                strStage = "Błąd inicjacji szyfrowania połączenia z serwerem SMTP (STARTTLS)";
+                throw new SystemException();
+            }
+            SslStream stmTls = new SslStream(ns, true);
+            stmTls.AuthenticateAsClient(strSMPTServer);
+            this.mstmTls = stmTls;
+            WriteBuffer(ns, "ehlo -a" + "\r\n");
+            return this.ReadBuffer(ns);
         }
 
         #region Public Properties - EmailMessageType, strLine, AddLineAtechment
@@ -872,6 +907,7 @@ namespace CompleteItemOut
             // errors from the TcpClient constructor go to the caller.
             Boolean _isSendTheMessage = true;
             string strStage = "";
+            this.mstmTls = null;
             using (TcpClient tcpclnt = new TcpClient(strSMPTServer, intSMPTPort))
             {
                 using (NetworkStream networkstream = tcpclnt.GetStream())
@@ -903,6 +939,8 @@ namespace CompleteItemOut
                             strStage = "Brak odpowiedzi poru i wskazania obiorcy SMTP";
                             throw new SystemException();
                         }
+
+                        strResult = StartTls(networkstream, strSMPTServer, strResult, ref strStage);
 
                         // AUTH LOGIN - wysłanie nazwy użytkownia i hasła do serwera poczty
                         if (strResult.IndexOf("AUTH PLAIN LOGIN") >= 0 ||

@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using System.Runtime.ExceptionServices;
 using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 using static CompleteItemOut.Tests.clsTestSrodowisko;
@@ -132,6 +134,42 @@ namespace CompleteItemOut.Tests
             Assert.Contains("Komputer:" + System.Net.Dns.GetHostName(), strTresc);
             Assert.EndsWith("Klucz:" + strKluczOkna + "\r\n", strTresc);
             Assert.Single(Listy().Except(strPrzed), l => Czesci(l).Any(b => b.SequenceEqual(bytPlik)));
+        }
+
+        [Fact]
+        public void Serwer_z_STARTTLS_nie_dostaje_loginu_i_hasla_otwartym_tekstem()
+        {
+            // serwer SMTP oferujacy STARTTLS i AUTH LOGIN: zapisuje wiersze otwartego tekstu, po STARTTLS konczy polaczenie
+            TcpListener oSerwer = new TcpListener(System.Net.IPAddress.Loopback, 0);
+            oSerwer.Start();
+            StringBuilder sbOdebrane = new StringBuilder();
+            Task tSerwer = Task.Run(() =>
+            {
+                for (int n = 0; n < 2; n++)
+                    using (TcpClient oKlient = oSerwer.AcceptTcpClient())
+                    using (StreamReader sr = new StreamReader(oKlient.GetStream(), Encoding.ASCII))
+                    {
+                        Action<string> Wyslij = s => oKlient.GetStream().Write(Encoding.ASCII.GetBytes(s), 0, s.Length);
+                        Wyslij("220 test\r\n");
+                        for (string strWiersz = sr.ReadLine(); strWiersz != null; strWiersz = sr.ReadLine())
+                        {
+                            sbOdebrane.Append(strWiersz + "\n");
+                            if (strWiersz == "STARTTLS") { Wyslij("220 TLS\r\n"); break; }
+                            Wyslij(strWiersz.StartsWith("ehlo") ? "250-test\r\n250-STARTTLS\r\n250 AUTH LOGIN\r\n" : "334 VXNlcm5hbWU6\r\n");
+                        }
+                    }
+            });
+            int intPort = ((System.Net.IPEndPoint)oSerwer.LocalEndpoint).Port;
+            clsSendMail cSendMail = new clsSendMail { SMPTServer = "127.0.0.1", SMPTPort = intPort, SMTPUser = "uzytkownik", SMTPPass = "haslo", EmailFrom = "a@firma.pl" };
+            cSendMail.AddEmailTo("b@firma.pl");
+            int intErr = 0;
+            string strErr = "";
+            try { cSendMail.TestConnectToSmtp("uzytkownik", "127.0.0.1", intPort, "haslo", "a@firma.pl"); } catch (System.Net.Mail.SmtpException) { }
+            Assert.False(cSendMail.SendMail(ref intErr, ref strErr));
+            Assert.True(tSerwer.Wait(30000));
+            oSerwer.Stop();
+            // oba polaczenia (test polaczenia i wysylka) koncza otwarty tekst na STARTTLS, bez AUTH
+            Assert.Equal("ehlo -a\nSTARTTLS\nehlo -a\nSTARTTLS\n", sbOdebrane.ToString());
         }
 
         [Fact]
