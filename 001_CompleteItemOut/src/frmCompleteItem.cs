@@ -901,8 +901,10 @@ namespace CompleteItemOut
                 clsPulicParam cPublicParam = new clsPulicParam();
                 Process oProcess = new Process();
                 oProcess.StartInfo.FileName = clsPublicVariables.gstrAppPatchFileLocal + "//PrintModule\\OceanGenRap.exe";
+                // hasło bazy w zmiennej środowiska OceanGenRapPwd, w wierszu poleceń tylko znak zastępczy
+                oProcess.StartInfo.EnvironmentVariables["OceanGenRapPwd"] = cPublicParam.Password;
                 oProcess.StartInfo.Arguments = "1 " + cPublicParam.ServerName + " " + cPublicParam.DataBaseName + " " + cPublicParam.UserName + " " +
-                    cPublicParam.Password + " " + strUserSign + " " + strRaportName + " " + intCplEntry.ToString() + " " + strUserSign + " " +
+                    "***** " + strUserSign + " " + strRaportName + " " + intCplEntry.ToString() + " " + strUserSign + " " +
                     clsPublicVariables.gstrHostName + " " + (strRaportName == "CompletePackList" ? "Y " : "") + intIdPrint.ToString();
                 oProcess.StartInfo.UseShellExecute = false;
                 oProcess.Start();

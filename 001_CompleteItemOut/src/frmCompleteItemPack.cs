@@ -546,12 +546,14 @@ namespace CompleteItemOut
                 string strServerName = cPublicParam.ServerName;
                 string strDataBaseName = cPublicParam.DataBaseName;
                 string strUserName = cPublicParam.UserName;
-                string strPassword = cPublicParam.Password;
+                // hasło bazy w zmiennej środowiska OceanGenRapPwd, w wierszu poleceń tylko znak zastępczy
+                string strPassword = "*****";
                 string strUserSignGen = intUserSignGen.ToString(); 
 
                 Process o_Process = new Process();
                 o_Process.EnableRaisingEvents = false;
                 o_Process.StartInfo.FileName = strAppPath + "\\OceanGenRap.exe";
+                o_Process.StartInfo.EnvironmentVariables["OceanGenRapPwd"] = cPublicParam.Password;
 
                 // All layouts pass the arguments in the same order, separated by spaces, so values
                 // containing spaces would split into extra arguments. Only CompletePackList adds

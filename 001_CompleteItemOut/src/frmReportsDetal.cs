@@ -460,8 +460,9 @@ namespace CompleteItemOut
         }
 
         /// <summary>
-        /// Starts OceanGenRap.exe from the local PrintModule folder. The connection details, report
-        /// name, picking entry, user and print job id go on the command line, separated by spaces.
+        /// Starts OceanGenRap.exe from the local PrintModule folder. The connection details (the
+        /// password only in the OceanGenRapPwd environment variable), report name, picking entry,
+        /// user and print job id go on the command line, separated by spaces.
         /// An argument that contains a space would split into two.
         /// </summary>
         private void PrintDocumentCpl(string strFormRap,
@@ -483,12 +484,14 @@ namespace CompleteItemOut
                 string strServer = oPulicParam.ServerName;
                 string strDataBase = oPulicParam.DataBaseName;
                 string strUser = oPulicParam.UserName;
-                string strPassword = oPulicParam.Password;
+                // hasło bazy w zmiennej środowiska OceanGenRapPwd, w wierszu poleceń tylko znak zastępczy
+                string strPassword = "*****";
                 string strUserSign = intUserSignGen.ToString();
 
                 Process procRapGenPrint = new Process();
                 procRapGenPrint.EnableRaisingEvents = false;
                 procRapGenPrint.StartInfo.FileName = strHomePath + @"\OceanGenRap.exe";
+                procRapGenPrint.StartInfo.EnvironmentVariables["OceanGenRapPwd"] = oPulicParam.Password;
 
                 // The argument order depends on the report. CompletePackList gets the
                 // temporary-data flag just before the job id. Every other name, including

@@ -95,7 +95,7 @@ namespace OceanGenRap
 
             if (cmdLine.Length > 5)
             {
-                strPassword = cmdLine[5];
+                strPassword = Environment.GetEnvironmentVariable("OceanGenRapPwd") ?? cmdLine[5];
             }
 
             if (cmdLine.Length > 6)

@@ -80,7 +80,7 @@ namespace OceanGenRap
                 strLogin = arr[4];
 
             if (arr.Length > 5)
-                strPassword = arr[5];
+                strPassword = Environment.GetEnvironmentVariable("OceanGenRapPwd") ?? arr[5];
 
             if (arr.Length > 6)
                 strUserSign = arr[6];

@@ -144,11 +144,16 @@ namespace CompleteItemOut.Tests
         {
             string[] przed = Directory.GetFiles(strSzablony, "*.txt"), nowe = { };
             akcja();
-            for (DateTime dteKoniec = DateTime.Now.AddSeconds(60); DateTime.Now < dteKoniec && (nowe.Length == 0 || Ocean()); Czekaj(100))
+            for (DateTime dteKoniec = DateTime.Now.AddSeconds(60); DateTime.Now < dteKoniec && (Ocean() || nowe.Length == 0); Czekaj(100))
                 nowe = Directory.GetFiles(strSzablony, "*.txt").Except(przed).OrderBy(f => f).ToArray();
             Assert.False(Ocean());
+            // haslo bazy tylko w zmiennej srodowiska OceanGenRapPwd, w wierszu polecen znak zastepczy
+            Assert.All(lstHasla, s => Assert.Equal("*****", s));
             return nowe.Select(File.ReadAllText).ToArray();
         }
+
+        /// <summary>Hasla (argument po loginie) z wierszy polecen OceanGenRap widzianych przez Ocean</summary>
+        static readonly HashSet<string> lstHasla = new HashSet<string>();
 
         /// <summary>Czy dziala OceanGenRap z baza testow (wiersze polecen procesow w /proc: exe, tryb, serwer, baza ...)</summary>
         static bool Ocean()
@@ -159,18 +164,20 @@ namespace CompleteItemOut.Tests
                 {
                     string[] tabArg = File.ReadAllText(d + "/cmdline").Split('\0');
                     int i = Array.FindIndex(tabArg, a => a.EndsWith("OceanGenRap.exe"));
+                    if (i >= 0 && tabArg.Length > i + 5 && tabArg[i + 3] == BAZA) lstHasla.Add(tabArg[i + 5]);
                     return i >= 0 && tabArg.Length > i + 3 && tabArg[i + 3] == BAZA;
                 }
                 catch { return false; }
             });
         }
 
-        /// <summary>Program z PrintModule z argumentami 001 (tryb serwer baza login haslo uzytkownik raport ...); czeka na koniec, zwraca wyjscie</summary>
+        /// <summary>Program z PrintModule z argumentami 001 (tryb serwer baza login ***** uzytkownik raport ..., haslo w OceanGenRapPwd); czeka na koniec, zwraca wyjscie</summary>
         static string Uruchom(string strExe, string strTryb, string strDalej, string strPrzycisk = "")
         {
-            ProcessStartInfo psi = new ProcessStartInfo(Path.Combine(strModul, strExe), strTryb + " " + SERWER + " " + BAZA + " cpl cpl 2 " + strDalej)
+            ProcessStartInfo psi = new ProcessStartInfo(Path.Combine(strModul, strExe), strTryb + " " + SERWER + " " + BAZA + " cpl ***** 2 " + strDalej)
             { WorkingDirectory = strModul, UseShellExecute = false, RedirectStandardOutput = true };
             psi.EnvironmentVariables["PRZYCISK"] = strPrzycisk;
+            psi.EnvironmentVariables["OceanGenRapPwd"] = "cpl";
             using (Process p = Process.Start(psi))
             {
                 Assert.True(p.WaitForExit(60000));
