@@ -680,8 +680,8 @@ namespace CompleteItemOut
         private String ReadBuffer(NetworkStream ns)
         {
             // Waits up to 20 s in 100 ms steps for the first byte. It then takes whatever is
-            // available at that moment, up to 1024 bytes, as one reply; after STARTTLS, one read
-            // of mstmTls (one TLS record) is the reply.
+            // available at that moment, up to 1024 bytes, as one reply; after STARTTLS it reads
+            // mstmTls up to the last line of the reply.
             Byte[] bBuffer = new Byte[1024];
             int iReadByte = 0;
             int iBuffer;
@@ -707,7 +707,17 @@ namespace CompleteItemOut
                 }
                 if (this.mstmTls != null)
                 {
-                    iReadByte = this.mstmTls.Read(bBuffer, 0, bBuffer.Length);
+                    // Po STARTTLS wiersze odpowiedzi mogą przyjść w osobnych rekordach TLS: odczyt do ostatniego
+                    // wiersza odpowiedzi (kod i spacja, np. "250 HELP") lub do zamknięcia połączenia
+                    string strReply = "";
+                    int intRead = 1;
+                    while (intRead > 0 && iReadByte < bBuffer.Length && (strReply.Length < 5 || !strReply.EndsWith("\n") ||
+                           strReply[strReply.LastIndexOf('\n', strReply.Length - 2) + 4] == '-'))
+                    {
+                        intRead = this.mstmTls.Read(bBuffer, iReadByte, bBuffer.Length - iReadByte);
+                        iReadByte += intRead;
+                        strReply = Encoding.ASCII.GetString(bBuffer, 0, iReadByte);
+                    }
                 }
                 while (this.mstmTls == null && iReadByte < bBuffer.Length && ns.DataAvailable)
                 {
